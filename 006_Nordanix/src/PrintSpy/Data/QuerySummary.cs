@@ -1,3 +1,5 @@
+using PSLib.Data;
+
 namespace Nordanix.PrintSpy.Data {
     /// <summary>
     /// Summary Page Query. The classes used on this query

@@ -1,0 +1,2 @@
+using System;
+namespace Console { static class Program { static void Main() { } } }
