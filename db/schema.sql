@@ -74,3 +74,9 @@ CREATE TABLE tblAuditDetail (
 	dsValueOld varchar(255),
 	dsValueNew varchar(255)
 );
+
+CREATE TABLE tblConfiguration (
+	nmParameter varchar(64) PRIMARY KEY,
+	dsDescription varchar(255),
+	vlParameter varchar(1024)
+);

@@ -1,0 +1,74 @@
+/*
+ * The console's settings, one row of tblConfiguration per parameter: its name, a description and
+ * its value as text. A parameter never set reads as "".
+ */
+using System;
+using System.Data.OleDb;
+
+namespace Console.Data
+{
+	public class BEConfiguration
+	{
+		public enum Parameters
+		{
+			GroupNetworkPrinters,
+			UseComputerAsUser,
+			UseIndependentItemAccount,
+			RenewBalanceDay,
+			ShowInactiveAccounts,
+			ShowInactiveUsers,
+			UseAlternativePrinter,
+			IntegrateDomain
+		}
+
+		private OleDbConnection connection;
+		private OleDbTransaction transaction;
+
+		public BEConfiguration(OleDbConnection connection, OleDbTransaction transaction)
+		{
+			this.connection = connection;
+			this.transaction = transaction;
+		}
+
+		internal string Get(Parameters parameter)
+		{
+			OleDbCommand cmd = new OleDbCommand("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = ?", connection, transaction);
+			cmd.Parameters.Add(new OleDbParameter("nmParameter", OleDbType.VarWChar)).Value = parameter.ToString();
+			object value = cmd.ExecuteScalar();
+			return value == null || value == DBNull.Value ? "" : value.ToString();
+		}
+
+		public void Set(Parameters parameter, string description, string value)
+		{
+			OleDbCommand cmd = new OleDbCommand("UPDATE tblConfiguration SET dsDescription = ?, vlParameter = ? WHERE nmParameter = ?", connection, transaction);
+			cmd.Parameters.Add(new OleDbParameter("dsDescription", OleDbType.VarWChar)).Value = description;
+			cmd.Parameters.Add(new OleDbParameter("vlParameter", OleDbType.VarWChar)).Value = value;
+			cmd.Parameters.Add(new OleDbParameter("nmParameter", OleDbType.VarWChar)).Value = parameter.ToString();
+			if (cmd.ExecuteNonQuery() == 0)
+			{
+				cmd.CommandText = "INSERT INTO tblConfiguration (dsDescription, vlParameter, nmParameter) VALUES (?, ?, ?)";
+				cmd.ExecuteNonQuery();
+			}
+		}
+
+		public bool shallUseAlternativePrinter()
+		{
+			return Get(Parameters.UseAlternativePrinter) == "1";
+		}
+
+		public bool shallShowInactiveUsers()
+		{
+			return Get(Parameters.ShowInactiveUsers) == "1";
+		}
+
+		public bool showInactiveAccounts()
+		{
+			return Get(Parameters.ShowInactiveAccounts) == "1";
+		}
+
+		public bool isToIntegrateDomain()
+		{
+			return Get(Parameters.IntegrateDomain) == "1";
+		}
+	}
+}

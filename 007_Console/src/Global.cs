@@ -1,0 +1,75 @@
+/*
+ * What the whole console shares: the message table, the open database, the main window, the
+ * licence, number formats, the reports folder and the message boxes that show looked-up texts.
+ */
+using System;
+using System.Globalization;
+using System.Resources;
+using System.Windows.Forms;
+using Console.Data;
+using Console.VisualInterface;
+
+namespace Console
+{
+	public class Global
+	{
+		public static ResourceManager strings = new ResourceManager("Console.strings", typeof(Global).Assembly);
+		public static Database data;
+		public static frmConsole form;
+		public static License license = new License();
+		public static NumberFormatInfo numberFormatInfo = CultureInfo.CurrentCulture.NumberFormat;
+		public static string ReportsPath;
+
+		private static string Caption
+		{
+			get { return Application.ProductName; }
+		}
+
+		public static void Debug(string message)
+		{
+			System.Diagnostics.Trace.WriteLine(message);
+		}
+
+		public static void onProcessing()
+		{
+			if (form != null)
+				form.Cursor = Cursors.WaitCursor;
+		}
+
+		public static void onIdle()
+		{
+			if (form != null)
+				form.Cursor = Cursors.Default;
+		}
+
+		public static void ShowWarning(string messageKey)
+		{
+			MessageBox.Show(strings.GetString(messageKey), Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		public static void ShowWarning(string messageKey, string detail)
+		{
+			MessageBox.Show(strings.GetString(messageKey) + "\n" + detail, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		public static void ShowWarning(Exception e)
+		{
+			MessageBox.Show(e.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		public static void ShowError(Exception e)
+		{
+			MessageBox.Show(e.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		public static void ShowMsg(string text)
+		{
+			MessageBox.Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		public static DialogResult ShowQuestion(string messageKey, MessageBoxDefaultButton defaultButton)
+		{
+			return MessageBox.Show(strings.GetString(messageKey), Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultButton);
+		}
+	}
+}
