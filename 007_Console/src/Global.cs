@@ -67,6 +67,20 @@ namespace Console
 			MessageBox.Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
+		/// <summary>
+		/// The print service named by the settings PrintServer and PrintServerPort.
+		/// </summary>
+		public static Server NewServer()
+		{
+			return new Server(System.Configuration.ConfigurationManager.AppSettings["PrintServer"],
+				System.Configuration.ConfigurationManager.AppSettings["PrintServerPort"], false);
+		}
+
+		public static void NotifyServer(Server server, ServerNotification notification, string data)
+		{
+			server.Notify(notification, data);
+		}
+
 		public static DialogResult ShowQuestion(string messageKey, MessageBoxDefaultButton defaultButton)
 		{
 			return MessageBox.Show(strings.GetString(messageKey), Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultButton);

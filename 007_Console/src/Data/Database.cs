@@ -7,7 +7,7 @@ using System.Data.OleDb;
 
 namespace Console.Data
 {
-	public class Database
+	public partial class Database
 	{
 		public OleDbConnection Connection;
 		public OleDbTransaction Transaction;
