@@ -65,7 +65,7 @@ namespace PrintSpy.Mail
 			sendMail.Fields[schemaPrefix + "smtpserver"] = server;				// mail server
 			sendMail.Fields[schemaPrefix + "smtpserverport"] = port;			// mail port
 			sendMail.Fields[schemaPrefix + "sendusing"] = 2;					// send using network port (1 for mail pickup folder instead)
-			sendMail.Fields[schemaPrefix + "smtpusessl"] = 1;					// 1 = SSL, 0 = non SSL
+			sendMail.Fields[schemaPrefix + "smtpusessl"] = true;				// true = SSL, false = non SSL (a Boolean: Mono refuses 1)
 			sendMail.Fields[schemaPrefix + "smtpauthenticate"] = 1;				// authentication in plaintext
 			sendMail.Fields[schemaPrefix + "sendusername"] = user;				// login username
 			sendMail.Fields[schemaPrefix + "sendpassword"] = pwd;				// mail server password
