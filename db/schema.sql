@@ -8,7 +8,8 @@ CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, PROCEDURE = text_plus);
 CREATE TABLE tblContainer (
 	idContainer serial PRIMARY KEY,
 	nmContainer varchar(255) NOT NULL,
-	idType integer NOT NULL
+	idType integer NOT NULL,
+	dtRegistry timestamp
 );
 
 CREATE TABLE tblUser (
@@ -18,7 +19,12 @@ CREATE TABLE tblUser (
 	dsUDN varchar(255),
 	vlQuota numeric(14,2),
 	vlBalance numeric(14,2),
-	dtBalanceUpdate timestamp
+	dtBalanceUpdate timestamp,
+	stActive smallint DEFAULT 1,
+	stAllowColor smallint,
+	stAllowSimplex smallint,
+	stConfirmPrint smallint,
+	idPrinterUser integer
 );
 
 CREATE TABLE Printer (
@@ -35,12 +41,19 @@ CREATE TABLE tblPrinterPaper (
 
 CREATE TABLE tblAccount (
 	idAccount serial PRIMARY KEY,
-	nmAccount varchar(255) NOT NULL
+	nmAccount varchar(255) NOT NULL,
+	vlQuota numeric(14,2),
+	vlBalance numeric(14,2),
+	dtBalanceUpdate timestamp,
+	stActive smallint DEFAULT 1
 );
 
 CREATE TABLE tblItemAccount (
 	idItemAccount serial PRIMARY KEY,
-	dsItem varchar(255) NOT NULL
+	dsItem varchar(255) NOT NULL,
+	vlQuota numeric(14,2),
+	vlBalance numeric(14,2),
+	dtBalanceUpdate timestamp
 );
 
 CREATE TABLE JobHistory (
@@ -79,4 +92,10 @@ CREATE TABLE tblConfiguration (
 	nmParameter varchar(64) PRIMARY KEY,
 	dsDescription varchar(255),
 	vlParameter varchar(1024)
+);
+
+CREATE TABLE tblUserAccount (
+	idUser integer NOT NULL REFERENCES tblUser ON DELETE CASCADE,
+	idAccount integer NOT NULL REFERENCES tblAccount ON DELETE CASCADE,
+	PRIMARY KEY (idUser, idAccount)
 );

@@ -85,6 +85,29 @@ namespace Print_Spy_Mail {
 			return dsReport;
 		}
 
+		/// <summary>
+		/// Logs one changed field: a tblAudit row for the change, then its tblAuditDetail row with
+		/// the old and new values, both inside the caller's transaction.
+		/// </summary>
+		public void audit(OleDbTransaction transaction, short table, short field, string what,
+			string oldValue, string newValue, System.Data.DataRowState state, DateTime when, int who) {
+			this.oleDbInsertCommand1.Transaction = transaction;
+			this.oleDbInsertCommand1.Parameters["dtChange"].Value = when;
+			this.oleDbInsertCommand1.Parameters["idObject"].Value = what;
+			this.oleDbInsertCommand1.Parameters["tpOperation"].Value = (state == System.Data.DataRowState.Added ? tpOperationInsert : tpOperationUpdate).ToString();
+			this.oleDbInsertCommand1.Parameters["idUser"].Value = who;
+			this.oleDbInsertCommand1.ExecuteNonQuery();
+			object idAudit = new OleDbCommand("SELECT lastval()", this.odcConnection, transaction).ExecuteScalar();
+
+			this.oleDbInsertCommand2.Transaction = transaction;
+			this.oleDbInsertCommand2.Parameters["idTable"].Value = table;
+			this.oleDbInsertCommand2.Parameters["idField"].Value = field;
+			this.oleDbInsertCommand2.Parameters["idAudit"].Value = idAudit;
+			this.oleDbInsertCommand2.Parameters["dsValueOld"].Value = oldValue;
+			this.oleDbInsertCommand2.Parameters["dsValueNew"].Value = newValue;
+			this.oleDbInsertCommand2.ExecuteNonQuery();
+		}
+
 		public string Concat(string s1, string s2){
 			return Nordanix.Data.NordanixSaver.GetStringConcat(odcConnection,s1,s2);
 		}

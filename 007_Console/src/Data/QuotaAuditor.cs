@@ -6,6 +6,7 @@ using System;
 using System.Data.OleDb;
 using System.Data;
 using System.Globalization;
+using Print_Spy_Mail;
 namespace Console.Data {
 
 public class QuotaAuditor {
