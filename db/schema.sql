@@ -80,3 +80,26 @@ CREATE TABLE tblConfiguration (
 	dsDescription varchar(255),
 	vlParameter varchar(1024)
 );
+
+-- The printer properties dialog (frmPrinterPropertiesPro and frmPrinterPropertiesCorp).
+ALTER TABLE Printer ADD COLUMN nmWindows varchar(255);
+ALTER TABLE Printer ADD COLUMN stKeepJobHistory smallint;
+ALTER TABLE Printer ADD COLUMN stEnforceQuota smallint;
+ALTER TABLE Printer ADD COLUMN stHold smallint;
+ALTER TABLE Printer ADD COLUMN stRoundDuplex smallint;
+ALTER TABLE Printer ADD COLUMN stAccountCopy smallint;
+ALTER TABLE Printer ADD COLUMN stUnrecLangAsText smallint;
+ALTER TABLE Printer ADD COLUMN stHandleEMFCopies smallint;
+ALTER TABLE Printer ADD COLUMN vlCostPerPage numeric(14,4);
+ALTER TABLE Printer ADD COLUMN vlColorPercent numeric(7,2);
+ALTER TABLE Printer ADD COLUMN vlDuplexPercent numeric(7,2);
+ALTER TABLE Printer ADD COLUMN dsLogPath varchar(255);
+-- the account-hold mode that the printer's hardware offers: 11 holds the charge until the job is printed
+ALTER TABLE Printer ADD COLUMN nuAccountHold integer;
+ALTER TABLE Printer ADD COLUMN idAccount integer;
+ALTER TABLE Printer ADD COLUMN stArchive smallint;
+ALTER TABLE Printer ADD COLUMN stWatermark smallint;
+ALTER TABLE Printer ADD COLUMN nmSnmpCommunity varchar(64);
+ALTER TABLE Printer ADD COLUMN stSnmpEnabled smallint;
+ALTER TABLE Printer ADD COLUMN stCheckCounter smallint;
+ALTER TABLE Printer ADD COLUMN stAccountHoldWhenPrinted integer;
