@@ -31,7 +31,27 @@ CREATE TABLE Printer (
 	idPrinter serial PRIMARY KEY,
 	nmPrinter varchar(255) NOT NULL,
 	idContainer integer REFERENCES tblContainer,
-	dsUDN varchar(255)
+	dsUDN varchar(255),
+	nmWindows varchar(255),
+	stKeepJobHistory smallint,
+	stEnforceQuota smallint,
+	stHold smallint,
+	stRoundDuplex smallint,
+	stAccountCopy smallint,
+	stUnrecLangAsText smallint,
+	stHandleEMFCopies smallint,
+	vlCostPerPage numeric(14,4),
+	vlColorPercent numeric(7,2),
+	vlDuplexPercent numeric(7,2),
+	dsLogPath varchar(255),
+	nuAccountHold integer,
+	idAccount integer,
+	stArchive smallint,
+	stWatermark smallint,
+	nmSnmpCommunity varchar(64),
+	stSnmpEnabled smallint,
+	stCheckCounter smallint,
+	stAccountHoldWhenPrinted integer
 );
 
 CREATE TABLE tblPrinterPaper (
@@ -99,3 +119,4 @@ CREATE TABLE tblUserAccount (
 	idAccount integer NOT NULL REFERENCES tblAccount ON DELETE CASCADE,
 	PRIMARY KEY (idUser, idAccount)
 );
+
