@@ -1,8 +1,5 @@
 #region Using Directives
 
-using Console.Arguments;
-using Console.Credence.Interop;
-using Console.Interop;
 using System;
 using System.Data;
 using System.Drawing;
@@ -11,16 +8,8 @@ using System.Security.Principal;
 using System.ServiceProcess;
 using System.Windows.Forms;
 
-using DocDefault       = Console.Interop.DefaultSettings;
-using RegKeys          = Console.Interop.Comm.RegistryKeys;
-using RegValues        = Console.Interop.Comm.RegistryValues;
-using DocDefCorp       = Console.Credence.Interop.DefaultSettingsPro;
-using ActUtility       = Console.VisualInterface.ActiveDirectoryUtility;
 using SearchCorp       = System.DirectoryServices.Protocols.SearchScope;
 using AuthCorp         = System.DirectoryServices.Protocols.AuthType;
-using InfoCorp         = Console.VisualInterface.UserSearchInfoPro;
-using InfoAttrCorp     = Console.VisualInterface.UserSearchInfoAttributesPro;
-using InfoAttrValCorp  = Console.VisualInterface.UserSearchInfoAttributeValuesPro;
 
 #endregion
 

@@ -27,6 +27,8 @@ namespace Console.VisualInterface
 		private MenuItem menuRefresh;
 		private MenuItem menuSeparator;
 		private MenuItem menuExit;
+		private MenuItem menuTools;
+		private MenuItem menuOptions;
 		private System.ComponentModel.IContainer components = null;
 
 		public frmConsole()
@@ -69,6 +71,8 @@ namespace Console.VisualInterface
 			this.menuSeparator = new MenuItem();
 			this.menuExit = new MenuItem();
 			this.menuTask = new MenuItem();
+			this.menuTools = new MenuItem();
+			this.menuOptions = new MenuItem();
 			this.panelList.SuspendLayout();
 			this.SuspendLayout();
 			//
@@ -134,6 +138,13 @@ namespace Console.VisualInterface
 			this.menuTask.Index = 1;
 			this.menuTask.Text = "A&ção";
 			this.menuTask.Visible = false;
+			this.mainMenu.MenuItems.Add(this.menuTools);
+			this.menuTools.Index = 2;
+			this.menuTools.Text = "&Ferramentas";
+			this.menuTools.MenuItems.Add(this.menuOptions);
+			this.menuOptions.Index = 0;
+			this.menuOptions.Text = "&Opções...";
+			this.menuOptions.Click += new EventHandler(this.menuOptions_Click);
 			//
 			// frmConsole
 			//
@@ -208,6 +219,12 @@ namespace Console.VisualInterface
 		private void menuExit_Click(object sender, EventArgs e)
 		{
 			Close();
+		}
+
+		private void menuOptions_Click(object sender, EventArgs e)
+		{
+			using (frmOptionsCorp options = new frmOptionsCorp())
+				options.ShowDialog(this);
 		}
 	}
 }
