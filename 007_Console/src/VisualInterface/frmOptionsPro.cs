@@ -62,6 +62,7 @@ namespace Console.VisualInterface
 		public frmOptionsPro()
 		{
 			InitializeComponent();
+			quotaInitialMonthInput.SelectedIndex = 0;
 			Bind(BEConfiguration.Parameters.UseAlternativeUser, checkUseUserUDN);
 			Bind(BEConfiguration.Parameters.UseAlternativePrinter, checkBoxUsePrinterUDN);
 			Bind(BEConfiguration.Parameters.SeparateColors, checkBoxSeparateColors);
