@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using Console.ListViewItems;
 using Console.VisualInterface;
-using PSSConsoleLib;
 using Console.Data;
 
 namespace Console.TreeViewNodes 

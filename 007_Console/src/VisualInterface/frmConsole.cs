@@ -6,6 +6,7 @@ using System;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using Console.Data;
 using Console.ListViewItems;
 using Console.TreeViewNodes;
 
@@ -43,6 +44,13 @@ namespace Console.VisualInterface
 		{
 			treeConsoleNode reports = new treeConsoleNode(Global.strings.GetString("DS_REPORTS"), 0, this);
 			TreeView.Nodes.Add(reports);
+			if (Global.data.GetParameterValue(BEConfiguration.Parameters.UseIndependentItemAccount) == "1")
+			{
+				TreeView.Nodes.Add(new treeAccountsLeafNode());
+				TreeView.Nodes.Add(new treeItemsAccountNode());
+			}
+			else
+				TreeView.Nodes.Add(new treeAccountsNoLeafNode());
 		}
 
 		protected override void Dispose(bool disposing)
