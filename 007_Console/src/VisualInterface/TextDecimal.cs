@@ -1,5 +1,6 @@
 /*
- * A text box for amounts: it takes digits and the decimal separator of the current culture.
+ * A text box for an amount: it takes only digits, the decimal and group separators and the minus
+ * sign of the console's number format, besides editing keys.
  */
 using System;
 using System.Windows.Forms;
@@ -10,9 +11,11 @@ namespace Console.VisualInterface
 	{
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
-			string sSeparator = Global.numberFormatInfo.NumberDecimalSeparator;
-			if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar) &&
-				!(sSeparator.IndexOf(e.KeyChar) >= 0 && Text.IndexOf(sSeparator) < 0))
+			string s = e.KeyChar.ToString();
+			if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar)
+				&& s != Global.numberFormatInfo.NumberDecimalSeparator
+				&& s != Global.numberFormatInfo.NumberGroupSeparator
+				&& s != Global.numberFormatInfo.NegativeSign)
 				e.Handled = true;
 			base.OnKeyPress(e);
 		}
