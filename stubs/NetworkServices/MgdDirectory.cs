@@ -2,7 +2,7 @@
  * Plain stand-in for the directory wrapper: organizational units and users of a domain, from the
  * directory file (see DirectoryFile.cs). Each search binds with the user ("DOMAIN\login" or "login")
  * and password it is given; findOUs returns 1 when they do not match a user of the file, 0 otherwise,
- * and the user searches throw.
+ * and the user searches throw. A domain marked directory="false" has no directory: every search throws.
  */
 using System;
 using System.Collections;
@@ -23,6 +23,7 @@ namespace Nordanix.NetworkServices
 		private static XmlElement Bind(string user, string password, string domain)
 		{
 			XmlElement root = DirectoryFile.Root(), dom = DirectoryFile.Get(root, "domain", domain);
+			if (dom.GetAttribute("directory") == "false") throw new ApplicationException("O domínio não tem diretório: " + domain);
 			if (user == null) return null;
 			int slash = user.IndexOf('\\');
 			XmlElement home = slash < 0 ? dom : DirectoryFile.Find(root, "domain", user.Substring(0, slash));

@@ -1,6 +1,6 @@
 /*
- * Plain stand-in for the domain wrapper (trusts, domain controller, membership), answering from the
- * directory file (see DirectoryFile.cs).
+ * Plain stand-in for the domain wrapper (trusts, domain controller, global groups, membership),
+ * answering from the directory file (see DirectoryFile.cs).
  */
 using System.Collections;
 using System.Xml;
@@ -39,6 +39,21 @@ namespace Nordanix.NetworkServices
 		public void GetControllerName(out string controller)
 		{
 			controller = "\\\\" + DirectoryFile.Get(DirectoryFile.Root(), "domain", name).GetAttribute("controller");
+		}
+
+		/// <summary>
+		/// Adds the names of the global groups of the domain whose controller this is (\\DC01 or DC01).
+		/// </summary>
+		public static void GetGlobalGroups(string controller, ArrayList groups)
+		{
+			foreach (XmlElement domain in DirectoryFile.Root().SelectNodes("domain"))
+				if (string.Compare(domain.GetAttribute("controller"), controller.TrimStart('\\'), true) == 0)
+				{
+					foreach (XmlElement group in domain.SelectNodes("group"))
+						groups.Add(group.GetAttribute("name"));
+					return;
+				}
+			throw new System.ApplicationException("Não é controlador de domínio: " + controller);
 		}
 
 		public static bool isDomainMember(string server)
