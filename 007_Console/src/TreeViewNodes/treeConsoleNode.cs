@@ -72,6 +72,7 @@ namespace Console.TreeViewNodes
 
 		public virtual void ResetView()
 		{
+			form.ListView.Items.Clear();
 			form.ListView.Columns.Clear();
 			form.ListView.Columns.Add(Global.strings.GetString("DS_NAME"), 200, HorizontalAlignment.Left);
 			form.ListView.Sorting = SortOrder.Ascending;
