@@ -1,6 +1,7 @@
 /*
  * What the whole console shares: the message table, the open database, the main window, the
- * licence, number formats, the reports folder and the message boxes that show looked-up texts.
+ * licence, number formats, the reports folder, the domains' logins and the message boxes that show
+ * looked-up texts.
  */
 using System;
 using System.Globalization;
@@ -79,6 +80,19 @@ namespace Console
 		public static void NotifyServer(Server server, ServerNotification notification, string data)
 		{
 			server.Notify(notification, data);
+		}
+
+		private static System.Collections.Hashtable domains = new System.Collections.Hashtable(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>
+		/// One Domain per domain name, kept for the session with the login entered for it.
+		/// </summary>
+		public static Domain getDomain(string name)
+		{
+			Domain domain = (Domain)domains[name];
+			if (domain == null)
+				domains[name] = domain = new Domain(name);
+			return domain;
 		}
 
 		public static DialogResult ShowQuestion(string messageKey, MessageBoxDefaultButton defaultButton)

@@ -6,7 +6,6 @@
  */
 using System;
 using System.Collections;
-using PrinterReportControl;
 using Console.Data;
 using Console.VisualInterface;
 

@@ -12,7 +12,6 @@ using Convert=System.Convert;
 using String=System.String;
 using Console.Data;
 using Console.ListViewItems;
-using PrintSpyData;
 
 namespace Console.TreeViewNodes
 {

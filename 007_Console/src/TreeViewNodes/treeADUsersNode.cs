@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Console.Data;
-using Printers.TreeViewNodes;
 using Console.ListViewItems;
 using Nordanix.NetworkServices;
 

@@ -8,9 +8,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using Nordanix.DesktopServices;
 using Nordanix.NetworkServices;
-using Nordanix.CryptoServices;
 
 
 namespace Console.TreeViewNodes

@@ -6,7 +6,6 @@ using System;
 using System.Windows.Forms;
 
 using Console.Data;
-using PrintSpyData;
 
 namespace Console.TreeViewNodes
 {

@@ -44,6 +44,7 @@ namespace Console.VisualInterface
 
 		private void LoadTree()
 		{
+			TreeView.Nodes.Add(new NetworkCORP());
 			if (Global.data.GetParameterValue(BEConfiguration.Parameters.UseIndependentItemAccount) == "1")
 			{
 				TreeView.Nodes.Add(new treeAccountsLeafNode());
