@@ -120,3 +120,12 @@ CREATE TABLE tblUserAccount (
 	PRIMARY KEY (idUser, idAccount)
 );
 
+-- Reports: the filters' printer type, document and paper name, and the images the report export
+-- binds (LogoMaker adds the logo as image 1).
+ALTER TABLE Printer ADD COLUMN dsPrinterType varchar(255);
+ALTER TABLE JobHistory ADD COLUMN nmFileUpper varchar(255);
+ALTER TABLE tblPrinterPaper ADD COLUMN nmPaper varchar(255);
+CREATE TABLE vwImage (
+	nImage integer PRIMARY KEY,
+	bImage bytea
+);

@@ -9,7 +9,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
-using Printers.TreeViewNodes;
 using Console.VisualInterface;
 using Console.Data;
 

@@ -6,7 +6,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
-using Printers.TreeViewNodes;
 using printspy.storage.hardware;
 using Console.Data;
 using Console.VisualInterface;

@@ -5,7 +5,6 @@
 using System;
 using Console.VisualInterface;
 using System.Windows.Forms;
-using PSSConsoleLib;
 
 
 using Console.Data;

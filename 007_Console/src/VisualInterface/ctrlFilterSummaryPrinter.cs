@@ -11,6 +11,7 @@ namespace Console.VisualInterface
     {
         public ctrlFilterSummaryPrinter()
         {
+            InitializeComponent();
             // Domain and print server both map to idContainer, told apart only by the uc and c
             // aliases.
             sColIdDomain = "uc.idContainer";

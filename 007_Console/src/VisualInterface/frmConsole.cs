@@ -53,6 +53,10 @@ namespace Console.VisualInterface
 			else
 				TreeView.Nodes.Add(new treeAccountsNoLeafNode());
 			treeConsoleNode reports = new treeConsoleNode(Global.strings.GetString("DS_REPORTS"), 0, this);
+			reports.Nodes.Add(new treeReportSummaryByDay("Páginas por dia", 0, this));
+			reports.Nodes.Add(new treeReportConsumptionSummaryNode("Consumo por usuário", 0, this));
+			reports.Nodes.Add(new treeReportBillingSummary("Faturamento", 0, this, true));
+			reports.Nodes.Add(new treeReportHardwarePrinterSummary("Resumo por impressora", 0, this));
 			TreeView.Nodes.Add(reports);
 		}
 
