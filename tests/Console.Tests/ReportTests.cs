@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Console.Data;
 using Console.TreeViewNodes;
 using Console.VisualInterface;
 using CrystalDecisions.CrystalReports.Engine;
@@ -20,8 +18,7 @@ namespace Console.Tests
 	{
 		public ReportTests()
 		{
-			if (Global.data == null)
-				Global.data = new Database(ConfigurationManager.AppSettings["ConnectionString"]);
+			Db.Open();
 			Global.ReportsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports");
 		}
 
@@ -89,28 +86,38 @@ namespace Console.Tests
 		}
 
 		/// <summary>
-		/// Runs action while a timer hands every modal window that opens to handle (by default
-		/// closing it); returns the windows' captions. MessageBox and the file dialog are modal.
+		/// Runs action while a timer answers the save dialog (a modal window with a Save button)
+		/// as a person would: the path in its file name box, then Save.
 		/// </summary>
-		static List<string> WithDialogs(Action action, Action<Form> handle = null)
+		static void SaveAs(string path, Action action)
 		{
-			List<string> seen = new List<string>();
-			HashSet<Form> done = new HashSet<Form>();
 			using (Timer timer = new Timer())
 			{
-				timer.Interval = 200;
+				timer.Interval = 100;
 				timer.Tick += delegate
 				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && done.Add(f)).ToList())
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
+					if (dialog == null)
+						return;
+					timer.Stop();
+					ComboBox name = AllControls(dialog).OfType<ComboBox>().FirstOrDefault(b => b.Text == Global.strings.GetString("REPORT_USER_QUOTA"));
+					Button save = AllControls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+					if (name == null || save == null)
 					{
-						seen.Add(f.Text);
-						(handle ?? (x => x.Close()))(f);
+						dialog.Close();
+						return;
 					}
+					name.Text = path;
+					save.PerformClick();
 				};
 				timer.Start();
 				action();
 			}
-			return seen;
+		}
+
+		static IEnumerable<Control> AllControls(Control c)
+		{
+			return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 		}
 
 		[Fact]
@@ -203,42 +210,40 @@ namespace Console.Tests
 		[Fact]
 		public void Filter_GetWhereClause_TurnsEachChoiceIntoASafeCondition()
 		{
-			int c = Container("dom2005");
-			User("o'neil2005", c);
-			int p = Printer("prn2005", c);
-			Scalar("INSERT INTO tblPrinterPaper (idPrinter, idPaper, nmPaper) VALUES (?, 9, 'A4-2005')", p);
-			string where, description;
+			int c = Container("dom");
+			User("o'neil", c);
+			int p = Printer("prn", c);
+			Scalar("INSERT INTO tblPrinterPaper (idPrinter, idPaper, nmPaper) VALUES (?, 9, 'A4')", p);
 			using (ctrlFilterSummaryHardware filter = new ctrlFilterSummaryHardware())
 			{
 				filter.LoadData();
-				filter.GetWhereClause(out where, out description);
-				Assert.Equal("", where);
-
-				var choices = new List<Tuple<Action, string, string>>
+				Action<string, string> text = (name, value) => filter.Controls.Find(name, true)[0].Text = value;
+				Action<Action, string, string> check = (choose, expectedWhere, expectedDescription) =>
 				{
-					Tuple.Create<Action, string, string>(() => Choose(filter, "comboContainer", "dom2005"), " AND uc.idContainer = " + c, "Domínio: dom2005"),
-					Tuple.Create<Action, string, string>(() => Choose(filter, "comboUser", "o'neil2005"), " AND u.nmUser = 'o''neil2005'", "Usuário: o'neil2005"),
-					Tuple.Create<Action, string, string>(() => Choose(filter, "comboPrintServer", "dom2005"), " AND c.idContainer = " + c, "Servidor: dom2005"),
-					Tuple.Create<Action, string, string>(() => Choose(filter, "comboPrinter", "prn2005"), " AND jh.idPrinter = " + p, "Impressora: prn2005"),
-					Tuple.Create<Action, string, string>(() => Choose(filter, "comboBoxPaper", "A4-2005"), " AND jh.idPaper = 9", "Papel: A4-2005"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textPrinterType", true)[0].Text = "la'ser", " AND p.dsPrinterType LIKE '%la''ser%'", "Tipo: la'ser"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textDocument", true)[0].Text = "Rel", " AND jh.nmFileUpper LIKE '%REL%'", "Documento: Rel"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textBoxMinPages", true)[0].Text = "3", " AND jh.nuPages >= 3", "Páginas de: 3"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textBoxMaxPages", true)[0].Text = "9", " AND jh.nuPages <= 9", "Páginas até: 9"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textBoxMinCost", true)[0].Text = "1", " AND jh.vlJobCost >= 1", "Custo de: 1"),
-					Tuple.Create<Action, string, string>(() => filter.Controls.Find("textBoxMaxCost", true)[0].Text = "1; DROP", "", ""),
-				};
-				foreach (var choice in choices)
-				{
-					foreach (ComboBox box in new[] { "comboContainer", "comboUser", "comboPrintServer", "comboPrinter", "comboBoxPaper" }.Select(n => (ComboBox)filter.Controls.Find(n, true)[0]))
-						box.SelectedIndex = 0;
+					foreach (string n in new[] { "comboContainer", "comboUser", "comboPrintServer", "comboPrinter", "comboBoxPaper" })
+						((ComboBox)filter.Controls.Find(n, true)[0]).SelectedIndex = 0;
 					foreach (string n in new[] { "textPrinterType", "textDocument", "textBoxMinPages", "textBoxMaxPages", "textBoxMinCost", "textBoxMaxCost" })
-						filter.Controls.Find(n, true)[0].Text = "";
-					choice.Item1();
+						text(n, "");
+					choose();
+					string where, description;
 					filter.GetWhereClause(out where, out description);
-					Assert.Equal(choice.Item2, where);
-					Assert.Equal(choice.Item3, description);
-				}
+					Assert.Equal(expectedWhere, where);
+					Assert.Equal(expectedDescription, description);
+				};
+				check(() => { }, "", "");
+				check(() => Choose(filter, "comboContainer", "dom"), " AND uc.idContainer = " + c, "Domínio: dom");
+				check(() => Choose(filter, "comboUser", "o'neil"), " AND u.nmUser = 'o''neil'", "Usuário: o'neil");
+				check(() => Choose(filter, "comboPrintServer", "dom"), " AND c.idContainer = " + c, "Servidor: dom");
+				check(() => Choose(filter, "comboPrinter", "prn"), " AND jh.idPrinter = " + p, "Impressora: prn");
+				check(() => Choose(filter, "comboBoxPaper", "A4"), " AND jh.idPaper = 9", "Papel: A4");
+				check(() => text("textPrinterType", "la'ser"), " AND p.dsPrinterType LIKE '%la''ser%'", "Tipo: la'ser");
+				check(() => text("textDocument", "Rel"), " AND jh.nmFileUpper LIKE '%REL%'", "Documento: Rel");
+				check(() => text("textBoxMinPages", "3"), " AND jh.nuPages >= 3", "Páginas de: 3");
+				check(() => text("textBoxMaxPages", "9"), " AND jh.nuPages <= 9", "Páginas até: 9");
+				check(() => text("textBoxMinCost", "1"), " AND jh.vlJobCost >= 1", "Custo de: 1");
+				check(() => text("textBoxMaxCost", "1; DROP"), "", "");
+				check(() => { Choose(filter, "comboUser", "o'neil"); text("textBoxMaxCost", "2"); },
+					" AND u.nmUser = 'o''neil' AND jh.vlJobCost <= 2", "Usuário: o'neil; Custo até: 2");
 			}
 		}
 
@@ -255,18 +260,9 @@ namespace Console.Tests
 			t.Rows.Add("ana", 12);
 			t.Rows.Add("bia", 5);
 			ReportDocument rpt = new ReportDocumentMaker().make("treeReportSummaryByDay", new string('f', 300));
-			// The save dialog gets the path in its file name box and is confirmed with its Save button.
-			List<string> dialogs = WithDialogs(() => new ReportExporter().export(rpt, ds), f =>
-			{
-				if (f.GetType().Name == "MessageBoxForm")
-					f.Close();
-				else
-				{
-					ComboBox name = AllControls(f).OfType<ComboBox>().First(b => b.Text == Global.strings.GetString("REPORT_USER_QUOTA"));
-					name.Text = path;
-					AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-				}
-			});
+			// The reports folder has no logo.jpg, so the export also warns of it.
+			List<string> boxes = MessageBoxes.Answer(() => SaveAs(path, () => new ReportExporter().export(rpt, ds)));
+			Assert.StartsWith(Global.strings.GetString("MSG_NO_LOGO"), boxes.Single());
 			string text = File.ReadAllText(path);
 			Assert.Contains("dsTitle: " + Global.strings.GetString("DS_DEMO_COMPANY") + "\n", text);
 			Assert.Contains("dsFilter: " + new string('f', 254) + "\n", text);
@@ -274,18 +270,14 @@ namespace Console.Tests
 			Assert.Contains("bia\t5\n", text);
 		}
 
-		static IEnumerable<Control> AllControls(Control c)
-		{
-			return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
-		}
-
 		[Fact]
 		public void MissingReport_GivesNull()
 		{
 			ReportDocument rpt = null;
-			List<string> boxes = WithDialogs(() => rpt = new ReportDocumentMaker().make("NoSuchReport", ""));
+			List<string> boxes = MessageBoxes.Answer(() => rpt = new ReportDocumentMaker().make("NoSuchReport", ""));
 			Assert.Null(rpt);
 			Assert.Equal(3, boxes.Count);
+			Assert.Equal(Global.strings.GetString("MSG_REPORT_NOT_FOUND"), boxes[2]);
 		}
 
 		[Fact]
@@ -298,11 +290,11 @@ namespace Console.Tests
 			images.Columns.Add("nImage", typeof(int));
 			images.Columns.Add("bImage", typeof(byte[]));
 
-			Assert.Single(WithDialogs(() => new LogoMaker().make(ds, dir)));
+			Assert.StartsWith(Global.strings.GetString("MSG_NO_LOGO"), MessageBoxes.Answer(() => new LogoMaker().make(ds, dir)).Single());
 			Assert.Empty(images.Rows);
 
 			File.WriteAllBytes(Path.Combine(dir, "logo.jpg"), new byte[] { 1, 2, 3 });
-			Assert.Empty(WithDialogs(() => new LogoMaker().make(ds, dir)));
+			Assert.Empty(MessageBoxes.Answer(() => new LogoMaker().make(ds, dir)));
 			Assert.Equal(1, images.Rows[0]["nImage"]);
 			Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])images.Rows[0]["bImage"]);
 		}

@@ -1,7 +1,8 @@
 /*
  * Base of the report nodes. Its search panel starts with the date range; a search loads the data
  * set of the chosen range and lists its first table. The export command writes the listed data set
- * through the report of the node's class name, with the description of the filter that was used.
+ * through the node's report (by default named as the node's class), with the description of the
+ * filter that was used.
  */
 using System;
 using System.Data;
@@ -38,6 +39,14 @@ namespace Console.TreeViewNodes
 		protected void AddFilterDescription(string sDescription)
 		{
 			sFilterDescription = sDescription;
+		}
+
+		/// <summary>
+		/// The name of the node's .rpt file in the reports folder.
+		/// </summary>
+		protected virtual string ReportName
+		{
+			get { return GetType().Name; }
 		}
 
 		public override void ResetView()
@@ -87,7 +96,7 @@ namespace Console.TreeViewNodes
 			}
 		}
 
-		private void ShowTable(DataTable table)
+		protected void ShowTable(DataTable table)
 		{
 			form.ListView.Sorting = SortOrder.None;
 			foreach (DataColumn column in table.Columns)
@@ -103,7 +112,7 @@ namespace Console.TreeViewNodes
 				return;
 			try
 			{
-				ReportDocument rpt = new ReportDocumentMaker().make(GetType().Name, sFilterDescription);
+				ReportDocument rpt = new ReportDocumentMaker().make(ReportName, sFilterDescription);
 				if (rpt != null)
 					new ReportExporter().export(rpt, dataSet);
 			}

@@ -57,6 +57,7 @@ namespace Console.VisualInterface
 			reports.Nodes.Add(new treeReportConsumptionSummaryNode("Consumo por usuário", 0, this));
 			reports.Nodes.Add(new treeReportBillingSummary("Faturamento", 0, this, true));
 			reports.Nodes.Add(new treeReportHardwarePrinterSummary("Resumo por impressora", 0, this));
+			reports.Nodes.Add(new treeReportUserQuota("Cota de usuários", 0, this));
 			TreeView.Nodes.Add(reports);
 		}
 
