@@ -216,7 +216,7 @@ namespace Console.VisualInterface
 			this.comboContainer.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboContainer.Location = new Point(92, 8);
 			this.comboContainer.Name = "comboContainer";
-			this.comboContainer.Size = new Size(180, 21);
+			this.comboContainer.Size = new Size(160, 21);
 			//
 			// lblUser
 			//
@@ -230,7 +230,7 @@ namespace Console.VisualInterface
 			this.comboUser.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboUser.Location = new Point(92, 36);
 			this.comboUser.Name = "comboUser";
-			this.comboUser.Size = new Size(180, 21);
+			this.comboUser.Size = new Size(160, 21);
 			//
 			// tabPagePrinter
 			//
@@ -255,7 +255,7 @@ namespace Console.VisualInterface
 			this.comboPrintServer.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboPrintServer.Location = new Point(92, 8);
 			this.comboPrintServer.Name = "comboPrintServer";
-			this.comboPrintServer.Size = new Size(180, 21);
+			this.comboPrintServer.Size = new Size(160, 21);
 			//
 			// lblPrinter
 			//
@@ -269,18 +269,18 @@ namespace Console.VisualInterface
 			this.comboPrinter.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboPrinter.Location = new Point(92, 36);
 			this.comboPrinter.Name = "comboPrinter";
-			this.comboPrinter.Size = new Size(180, 21);
+			this.comboPrinter.Size = new Size(160, 21);
 			//
 			// lblPrinterType
 			//
-			this.lblPrinterType.Location = new Point(288, 11);
+			this.lblPrinterType.Location = new Point(262, 11);
 			this.lblPrinterType.Name = "lblPrinterType";
 			this.lblPrinterType.Size = new Size(40, 16);
 			this.lblPrinterType.Text = "Tipo:";
 			//
 			// textPrinterType
 			//
-			this.textPrinterType.Location = new Point(332, 8);
+			this.textPrinterType.Location = new Point(306, 8);
 			this.textPrinterType.Name = "textPrinterType";
 			this.textPrinterType.Size = new Size(150, 20);
 			//
@@ -312,7 +312,7 @@ namespace Console.VisualInterface
 			//
 			this.textDocument.Location = new Point(92, 8);
 			this.textDocument.Name = "textDocument";
-			this.textDocument.Size = new Size(180, 20);
+			this.textDocument.Size = new Size(160, 20);
 			//
 			// labelPaper
 			//
@@ -326,65 +326,65 @@ namespace Console.VisualInterface
 			this.comboBoxPaper.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboBoxPaper.Location = new Point(92, 36);
 			this.comboBoxPaper.Name = "comboBoxPaper";
-			this.comboBoxPaper.Size = new Size(180, 21);
+			this.comboBoxPaper.Size = new Size(160, 21);
 			//
 			// labelMinPages
 			//
-			this.labelMinPages.Location = new Point(288, 11);
+			this.labelMinPages.Location = new Point(262, 11);
 			this.labelMinPages.Name = "labelMinPages";
-			this.labelMinPages.Size = new Size(90, 16);
+			this.labelMinPages.Size = new Size(78, 16);
 			this.labelMinPages.Text = "Páginas de:";
 			//
 			// textBoxMinPages
 			//
-			this.textBoxMinPages.Location = new Point(382, 8);
+			this.textBoxMinPages.Location = new Point(340, 8);
 			this.textBoxMinPages.Name = "textBoxMinPages";
-			this.textBoxMinPages.Size = new Size(60, 20);
+			this.textBoxMinPages.Size = new Size(45, 20);
 			//
 			// labelMaxPages
 			//
-			this.labelMaxPages.Location = new Point(452, 11);
+			this.labelMaxPages.Location = new Point(392, 11);
 			this.labelMaxPages.Name = "labelMaxPages";
-			this.labelMaxPages.Size = new Size(90, 16);
+			this.labelMaxPages.Size = new Size(78, 16);
 			this.labelMaxPages.Text = "Páginas até:";
 			//
 			// textBoxMaxPages
 			//
-			this.textBoxMaxPages.Location = new Point(546, 8);
+			this.textBoxMaxPages.Location = new Point(470, 8);
 			this.textBoxMaxPages.Name = "textBoxMaxPages";
-			this.textBoxMaxPages.Size = new Size(60, 20);
+			this.textBoxMaxPages.Size = new Size(45, 20);
 			//
 			// labelMinCost
 			//
-			this.labelMinCost.Location = new Point(288, 39);
+			this.labelMinCost.Location = new Point(262, 39);
 			this.labelMinCost.Name = "labelMinCost";
-			this.labelMinCost.Size = new Size(90, 16);
+			this.labelMinCost.Size = new Size(78, 16);
 			this.labelMinCost.Text = "Custo de:";
 			//
 			// textBoxMinCost
 			//
-			this.textBoxMinCost.Location = new Point(382, 36);
+			this.textBoxMinCost.Location = new Point(340, 36);
 			this.textBoxMinCost.Name = "textBoxMinCost";
-			this.textBoxMinCost.Size = new Size(60, 20);
+			this.textBoxMinCost.Size = new Size(45, 20);
 			//
 			// labelMaxCost
 			//
-			this.labelMaxCost.Location = new Point(452, 39);
+			this.labelMaxCost.Location = new Point(392, 39);
 			this.labelMaxCost.Name = "labelMaxCost";
-			this.labelMaxCost.Size = new Size(90, 16);
+			this.labelMaxCost.Size = new Size(78, 16);
 			this.labelMaxCost.Text = "Custo até:";
 			//
 			// textBoxMaxCost
 			//
-			this.textBoxMaxCost.Location = new Point(546, 36);
+			this.textBoxMaxCost.Location = new Point(470, 36);
 			this.textBoxMaxCost.Name = "textBoxMaxCost";
-			this.textBoxMaxCost.Size = new Size(60, 20);
+			this.textBoxMaxCost.Size = new Size(45, 20);
 			//
 			// ctrlFilter
 			//
 			this.Controls.Add(this.groupBox);
 			this.Name = "ctrlFilter";
-			this.Size = new Size(640, 118);
+			this.Size = new Size(540, 118);
 			this.tabPageJob.ResumeLayout(false);
 			this.tabPagePrinter.ResumeLayout(false);
 			this.tabPageUser.ResumeLayout(false);
