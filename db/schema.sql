@@ -51,12 +51,14 @@ CREATE TABLE Printer (
 	nmSnmpCommunity varchar(64),
 	stSnmpEnabled smallint,
 	stCheckCounter smallint,
-	stAccountHoldWhenPrinted integer
+	stAccountHoldWhenPrinted integer,
+	dsPrinterType varchar(255)
 );
 
 CREATE TABLE tblPrinterPaper (
 	idPrinter integer NOT NULL,
-	idPaper integer NOT NULL
+	idPaper integer NOT NULL,
+	nmPaper varchar(255)
 );
 
 CREATE TABLE tblAccount (
@@ -89,7 +91,8 @@ CREATE TABLE JobHistory (
 	nuCopies integer NOT NULL DEFAULT 1,
 	vlJobCost numeric(14,2),
 	stColor smallint NOT NULL DEFAULT 0,
-	stAllowed smallint NOT NULL DEFAULT 1
+	stAllowed smallint NOT NULL DEFAULT 1,
+	nmFileUpper varchar(255)
 );
 
 CREATE TABLE tblAudit (
@@ -120,11 +123,6 @@ CREATE TABLE tblUserAccount (
 	PRIMARY KEY (idUser, idAccount)
 );
 
--- Reports: the filters' printer type, document and paper name, and the images the report export
--- binds (LogoMaker adds the logo as image 1).
-ALTER TABLE Printer ADD COLUMN dsPrinterType varchar(255);
-ALTER TABLE JobHistory ADD COLUMN nmFileUpper varchar(255);
-ALTER TABLE tblPrinterPaper ADD COLUMN nmPaper varchar(255);
 CREATE TABLE vwImage (
 	nImage integer PRIMARY KEY,
 	bImage bytea
