@@ -11,8 +11,7 @@ namespace System.Data.OleDb
 {
 	public enum OleDbType
 	{
-		BigInt, Boolean, Char, Currency, Date, DBTimeStamp, Decimal, Double, Integer, Numeric,
-		Single, SmallInt, TinyInt, VarChar, VarWChar, WChar
+		Date, Decimal, Integer, SmallInt, VarWChar
 	}
 
 	public sealed class OleDbParameter : DbParameter
@@ -55,19 +54,11 @@ namespace System.Data.OleDb
 			{
 				switch (oleDbType)
 				{
-					case OleDbType.BigInt: return DbType.Int64;
-					case OleDbType.Boolean: return DbType.Boolean;
-					case OleDbType.Currency: return DbType.Decimal;
 					// OLE DB's DATE holds date and time, so it maps to a timestamp.
 					case OleDbType.Date: return DbType.DateTime;
-					case OleDbType.DBTimeStamp: return DbType.DateTime;
 					case OleDbType.Decimal: return DbType.Decimal;
-					case OleDbType.Numeric: return DbType.Decimal;
-					case OleDbType.Double: return DbType.Double;
-					case OleDbType.Single: return DbType.Single;
 					case OleDbType.Integer: return DbType.Int32;
 					case OleDbType.SmallInt: return DbType.Int16;
-					case OleDbType.TinyInt: return DbType.Int16;
 					default: return DbType.String;
 				}
 			}
