@@ -87,18 +87,15 @@ namespace Console.Data
 
 		internal string Get(Parameters parameter)
 		{
-			OleDbCommand cmd = new OleDbCommand("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = ?", connection, transaction);
-			cmd.Parameters.Add(new OleDbParameter("nmParameter", OleDbType.VarWChar)).Value = parameter.ToString();
-			object value = cmd.ExecuteScalar();
+			object value = Sql.Command(connection, transaction, "SELECT vlParameter FROM tblConfiguration WHERE nmParameter = ?",
+				parameter.ToString()).ExecuteScalar();
 			return value == null || value == DBNull.Value ? "" : value.ToString();
 		}
 
 		public void Set(Parameters parameter, string description, string value)
 		{
-			OleDbCommand cmd = new OleDbCommand("UPDATE tblConfiguration SET dsDescription = ?, vlParameter = ? WHERE nmParameter = ?", connection, transaction);
-			cmd.Parameters.Add(new OleDbParameter("dsDescription", OleDbType.VarWChar)).Value = description;
-			cmd.Parameters.Add(new OleDbParameter("vlParameter", OleDbType.VarWChar)).Value = value;
-			cmd.Parameters.Add(new OleDbParameter("nmParameter", OleDbType.VarWChar)).Value = parameter.ToString();
+			OleDbCommand cmd = Sql.Command(connection, transaction, "UPDATE tblConfiguration SET dsDescription = ?, vlParameter = ? WHERE nmParameter = ?",
+				description, value, parameter.ToString());
 			if (cmd.ExecuteNonQuery() == 0)
 			{
 				cmd.CommandText = "INSERT INTO tblConfiguration (dsDescription, vlParameter, nmParameter) VALUES (?, ?, ?)";

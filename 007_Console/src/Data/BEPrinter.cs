@@ -3,6 +3,7 @@
  * dialog, and Save, which writes a row's editable columns back (or inserts a row still without id).
  */
 using System;
+using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 
@@ -30,48 +31,31 @@ namespace Console.Data
 
 		public DataTable GetAll()
 		{
-			return Fill(new OleDbCommand("SELECT * FROM Printer ORDER BY nmPrinter", connection, transaction));
+			return Sql.Table(connection, transaction, "SELECT * FROM Printer ORDER BY nmPrinter");
 		}
 
 		public DataTable GetByIds(int[] ids)
 		{
-			string[] marks = new string[ids.Length];
-			OleDbCommand cmd = new OleDbCommand("", connection, transaction);
-			for (int i = 0; i < ids.Length; i++)
-			{
-				marks[i] = "?";
-				cmd.Parameters.Add(new OleDbParameter("idPrinter", OleDbType.Integer)).Value = ids[i];
-			}
-			cmd.CommandText = "SELECT * FROM Printer WHERE idPrinter IN (" + String.Join(", ", marks) + ")";
-			return Fill(cmd);
-		}
-
-		private DataTable Fill(OleDbCommand cmd)
-		{
-			DataTable table = new DataTable("Printer");
-			new OleDbDataAdapter(cmd).Fill(table);
-			return table;
+			object[] values = new object[ids.Length];
+			ids.CopyTo(values, 0);
+			return Sql.Table(connection, transaction, "SELECT * FROM Printer WHERE idPrinter IN (" + Sql.Marks(ids.Length) + ")", values);
 		}
 
 		public void Save(DataRow row)
 		{
-			OleDbCommand cmd = new OleDbCommand("", connection, transaction);
 			// Each value goes with the type of its column, which the row holds already.
+			ArrayList values = new ArrayList();
 			foreach (string column in editable)
-				cmd.Parameters.Add(new OleDbParameter()).Value = row[column];
+				values.Add(row[column]);
 			if (row["idPrinter"] == DBNull.Value)
 			{
-				string[] marks = new string[editable.Length];
-				for (int i = 0; i < marks.Length; i++)
-					marks[i] = "?";
-				cmd.CommandText = "INSERT INTO Printer (" + String.Join(", ", editable) + ") VALUES (" + String.Join(", ", marks) + ") RETURNING idPrinter";
-				row["idPrinter"] = cmd.ExecuteScalar();
+				row["idPrinter"] = Sql.Command(connection, transaction, "INSERT INTO Printer (" + String.Join(", ", editable) + ") VALUES ("
+					+ Sql.Marks(editable.Length) + ") RETURNING idPrinter", values.ToArray()).ExecuteScalar();
 			}
 			else
 			{
-				cmd.CommandText = "UPDATE Printer SET " + String.Join(" = ?, ", editable) + " = ? WHERE idPrinter = ?";
-				cmd.Parameters.Add(new OleDbParameter("idPrinter", OleDbType.Integer)).Value = row["idPrinter"];
-				cmd.ExecuteNonQuery();
+				values.Add(row["idPrinter"]);
+				Sql.Command(connection, transaction, "UPDATE Printer SET " + String.Join(" = ?, ", editable) + " = ? WHERE idPrinter = ?", values.ToArray()).ExecuteNonQuery();
 			}
 			row.AcceptChanges();
 		}

@@ -56,7 +56,7 @@ namespace Console.Data
 				values[0] = idContainer;
 				for (int i = 0; i < n; i++)
 					values[i + 1] = logins[first + i].ToLower();
-				Fill(result, "SELECT * FROM tblUser WHERE idContainer = ? AND LOWER(nmUser) IN (?" + new string(',', n - 1).Replace(",", ",?") + ")", values);
+				Fill(result, "SELECT * FROM tblUser WHERE idContainer = ? AND LOWER(nmUser) IN (" + Sql.Marks(n) + ")", values);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Console.Data
 		{
 			string[] columns = { "nmUser", "idContainer", "dsUDN", "stActive", "vlQuota", "vlBalance", "dtBalanceUpdate", "stAllowColor", "stAllowSimplex", "stConfirmPrint", "idPrinterUser" };
 			OleDbDataAdapter adapter = new OleDbDataAdapter();
-			adapter.InsertCommand = SaveCommand("INSERT INTO tblUser (" + string.Join(", ", columns) + ") VALUES (?" + new string(',', columns.Length - 1).Replace(",", ", ?") + ")", columns, transaction);
+			adapter.InsertCommand = SaveCommand("INSERT INTO tblUser (" + string.Join(", ", columns) + ") VALUES (" + Sql.Marks(columns.Length) + ")", columns, transaction);
 			adapter.UpdateCommand = SaveCommand("UPDATE tblUser SET " + string.Join(" = ?, ", columns) + " = ? WHERE idUser = ?", columns, transaction);
 			adapter.UpdateCommand.Parameters.Add(new OleDbParameter("idUser", OleDbType.Integer, 0, "idUser"));
 			adapter.DeleteCommand = SaveCommand("DELETE FROM tblUser WHERE idUser = ?", new string[0], transaction);

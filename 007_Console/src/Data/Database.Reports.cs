@@ -36,13 +36,8 @@ namespace Console.Data
 		/// </summary>
 		public static DataSet FillReport(OleDbConnection connection, OleDbTransaction transaction, string sTable, string sSql, DateTime dtBegin, DateTime dtEnd)
 		{
-			DataSet ds = new DataSet();
-			OleDbCommand cmd = new OleDbCommand(sSql, connection, transaction);
-			cmd.Parameters.Add(new OleDbParameter("dtBegin", OleDbType.Date)).Value = dtBegin;
-			cmd.Parameters.Add(new OleDbParameter("dtEnd", OleDbType.Date)).Value = dtEnd;
-			new OleDbDataAdapter(cmd).Fill(ds, sTable);
-			new OleDbDataAdapter(new OleDbCommand("SELECT nImage, bImage FROM vwImage", connection, transaction)).Fill(ds, "vwImage");
-			return ds;
+			DataSet ds = Sql.Fill(new DataSet(), sTable, connection, transaction, sSql, dtBegin, dtEnd);
+			return Sql.Fill(ds, "vwImage", connection, transaction, "SELECT nImage, bImage FROM vwImage");
 		}
 	}
 }

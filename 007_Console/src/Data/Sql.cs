@@ -22,10 +22,25 @@ namespace Console.Data
 			return cmd;
 		}
 
+		/// <summary>
+		/// n placeholders, for an IN list or a VALUES list: "?, ?, ?".
+		/// </summary>
+		public static string Marks(int n)
+		{
+			return "?" + new string(',', n - 1).Replace(",", ", ?");
+		}
+
 		public static T Fill<T>(T ds, string table, OleDbConnection connection, OleDbTransaction transaction, string text, params object[] values) where T : DataSet
 		{
 			new OleDbDataAdapter(Command(connection, transaction, text, values)).Fill(ds, table);
 			return ds;
+		}
+
+		public static DataTable Table(OleDbConnection connection, OleDbTransaction transaction, string text, params object[] values)
+		{
+			DataTable table = new DataTable();
+			new OleDbDataAdapter(Command(connection, transaction, text, values)).Fill(table);
+			return table;
 		}
 
 		/// <summary>

@@ -6,7 +6,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using Console.Data;
 using System.Windows.Forms;
 
 namespace Console.VisualInterface
@@ -44,9 +44,7 @@ namespace Console.VisualInterface
 			ids.Clear();
 			comboAccount.Items.Add("(nenhuma)");
 			ids.Add(DBNull.Value);
-			DataTable accounts = new DataTable();
-			new OleDbDataAdapter(new OleDbCommand("SELECT idAccount, nmAccount FROM tblAccount ORDER BY nmAccount",
-				Global.data.Connection, Global.data.Transaction)).Fill(accounts);
+			DataTable accounts = Sql.Table(Global.data.Connection, Global.data.Transaction, "SELECT idAccount, nmAccount FROM tblAccount ORDER BY nmAccount");
 			foreach (DataRow account in accounts.Rows)
 			{
 				comboAccount.Items.Add(account["nmAccount"]);

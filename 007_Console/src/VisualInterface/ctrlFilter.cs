@@ -5,7 +5,7 @@
  */
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Console.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
@@ -77,8 +77,7 @@ namespace Console.VisualInterface
 
 		private void Fill(ComboBox combo, string sSql)
 		{
-			DataTable table = new DataTable();
-			new OleDbDataAdapter(new OleDbCommand(sSql, Global.data.Connection, Global.data.Transaction)).Fill(table);
+			DataTable table = Sql.Table(Global.data.Connection, Global.data.Transaction, sSql);
 			DataRow all = table.NewRow();
 			all["nm"] = "(todos)";
 			table.Rows.InsertAt(all, 0);
