@@ -126,11 +126,6 @@ namespace Console.Tests
 			+ "<user name='Administrador' /><user name='Convidado' /><user name='impressao' /></computer>";
 		const string Containers = "INSERT INTO tblContainer (nmContainer, idType) VALUES ('SRVPRINT', 2), ('EMPRESA', 1)";
 
-		static object Scalar(string sql)
-		{
-			return Db.Exec(sql);
-		}
-
 		/// <summary>
 		/// The workgroup's stored-users node, selected.
 		/// </summary>
@@ -165,12 +160,12 @@ namespace Console.Tests
 				Assert.Equal(new[] { "ana" }, lan.Items());
 
 				Lan.Click(lan.form.menuTask.MenuItems, "DS_SHOW_INACTIVE");
-				Assert.Equal("1", Scalar("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = 'ShowInactiveUsers'"));
+				Assert.Equal("1", Db.Exec("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = 'ShowInactiveUsers'"));
 				Assert.Equal(new[] { "ana", "bruno" }, lan.Items());
 				Assert.Equal(Global.strings.GetString("DS_NO"), lan.Item("bruno").SubItems[7].Text);
 
 				Lan.Click(lan.form.menuTask.MenuItems, "DS_SHOW_INACTIVE");
-				Assert.Equal("0", Scalar("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = 'ShowInactiveUsers'"));
+				Assert.Equal("0", Db.Exec("SELECT vlParameter FROM tblConfiguration WHERE nmParameter = 'ShowInactiveUsers'"));
 				Assert.Equal(new[] { "ana" }, lan.Items());
 			}
 		}
@@ -187,16 +182,16 @@ namespace Console.Tests
 				lan.Item("ana").Selected = true;
 				lan.Item("bruno").Selected = true;
 				lan.ItemMenu("DS_DEACTIVATE");
-				Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM tblUser WHERE stActive = 0 AND nmUser IN ('ana', 'bruno')"));
+				Assert.Equal(2L, Db.Exec("SELECT COUNT(*) FROM tblUser WHERE stActive = 0 AND nmUser IN ('ana', 'bruno')"));
 				Assert.Equal(Global.strings.GetString("DS_NO"), lan.Item("ana").SubItems[7].Text);
 				lan.ItemMenu("DS_ACTIVATE");
-				Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM tblUser WHERE stActive = 1"));
+				Assert.Equal(3L, Db.Exec("SELECT COUNT(*) FROM tblUser WHERE stActive = 1"));
 
 				lan.Item("bruno").Selected = false;
 				lan.Answer(f => f.DialogResult = DialogResult.Yes);
 				lan.ItemMenu("DS_DELETE");
 				Assert.Equal(new[] { "bruno", "carla" }, lan.Items());
-				Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM tblUser WHERE nmUser = 'ana'"));
+				Assert.Equal(0L, Db.Exec("SELECT COUNT(*) FROM tblUser WHERE nmUser = 'ana'"));
 
 				// carla has printed, so the database refuses to delete her: the row is put back.
 				lan.Item("carla").Selected = true;
@@ -204,7 +199,7 @@ namespace Console.Tests
 				Assert.ThrowsAny<Exception>(() => lan.ItemMenu("DS_DELETE"));
 				Assert.Equal(System.Data.DataRowState.Unchanged, lan.form.ListView.DataView.Table.Select("nmUser = 'carla'")[0].RowState);
 				Assert.Equal(new[] { "bruno", "carla" }, lan.Items());
-				Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM tblUser WHERE nmUser = 'carla'"));
+				Assert.Equal(1L, Db.Exec("SELECT COUNT(*) FROM tblUser WHERE nmUser = 'carla'"));
 			}
 		}
 
@@ -226,7 +221,7 @@ namespace Console.Tests
 				Lan.Click(lan.form.menuTask.MenuItems, "DS_MENU_NEW");
 				Assert.Equal(new[] { "frmUserPropertiesPro" }, lan.asked);
 				Assert.Equal("2|Diego Alves|1|0|1|1|25.00|25.00",
-					Scalar("SELECT idContainer || '|' || dsUDN || '|' || stActive || '|' || stAllowColor || '|' || stAllowSimplex || '|' || stConfirmPrint || '|' || vlQuota || '|' || vlBalance FROM tblUser WHERE nmUser = 'diego'"));
+					Db.Exec("SELECT idContainer || '|' || dsUDN || '|' || stActive || '|' || stAllowColor || '|' || stAllowSimplex || '|' || stConfirmPrint || '|' || vlQuota || '|' || vlBalance FROM tblUser WHERE nmUser = 'diego'"));
 				Assert.Equal(new[] { "diego" }, lan.Items());
 			}
 		}
@@ -239,7 +234,7 @@ namespace Console.Tests
 				TreeNode clients = lan.Select(Lan.Child<treeClientsNode>(lan.Select(lan.Root)));
 				lan.Select(Lan.Child(clients, "CLI01"));
 				Lan.Click(lan.form.menuTask.MenuItems, "ds-remove");
-				Assert.Equal(3, Scalar("SELECT idType FROM tblContainer WHERE nmContainer = 'CLI01'"));
+				Assert.Equal(3, Db.Exec("SELECT idType FROM tblContainer WHERE nmContainer = 'CLI01'"));
 				Assert.Equal(new[] { "CLI02" }, clients.Nodes.Cast<TreeNode>().Select(n => n.Text));
 			}
 		}
