@@ -55,12 +55,20 @@ namespace Console
 
 		public static void ShowWarning(Exception e)
 		{
-			MessageBox.Show(e.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(Text(e), Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		public static void ShowError(Exception e)
 		{
-			MessageBox.Show(e.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(Text(e), Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>
+		/// The looked-up text when the exception's message is a key of the message table, else the message.
+		/// </summary>
+		private static string Text(Exception e)
+		{
+			return strings.GetString(e.Message) ?? e.Message;
 		}
 
 		public static void ShowMsg(string text)

@@ -19,10 +19,9 @@ namespace Console.Tests
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					if (text != null && f.Visible && f.DialogResult == DialogResult.None)
+					if (Text(f) != null && f.Visible && f.DialogResult == DialogResult.None)
 					{
-						texts.Add((string)text.GetValue(f));
+						texts.Add(Text(f));
 						f.DialogResult = answer;
 						return;
 					}
@@ -38,6 +37,15 @@ namespace Console.Tests
 				timer.Dispose();
 			}
 			return texts;
+		}
+
+		/// <summary>
+		/// The text of a message box, or null for another form.
+		/// </summary>
+		public static string Text(Form f)
+		{
+			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+			return text == null ? null : (string)text.GetValue(f);
 		}
 	}
 }

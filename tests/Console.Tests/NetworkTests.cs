@@ -254,6 +254,20 @@ namespace Console.Tests
 		}
 
 		[Fact]
+		public void ServerUsers_OfAServerTheDirectoryLacks_ShowTheLookedUpError()
+		{
+			using (Lan lan = new Lan(Server, "INSERT INTO tblContainer (nmContainer, idType) VALUES ('SRVPRINT', 2), ('SRVOUTRO', 2)"))
+			{
+				List<string> shown = new List<string>();
+				Action<Form> ok = f => { shown.Add(MessageBoxes.Text(f)); f.DialogResult = DialogResult.OK; };
+				lan.Answer(ok, ok);
+				lan.Select(Lan.Child<treeServerUser>(lan.Select(Lan.Child(lan.Select(lan.Root), "SRVOUTRO"))));
+				// The root warns first that it couldn't reach SRVOUTRO's LAN group.
+				Assert.Equal("Erro ao carregar os usuários.", shown.Last());
+			}
+		}
+
+		[Fact]
 		public void Stations_ListedWithTheirRegistryDate()
 		{
 			using (Lan lan = new Lan(Server, "INSERT INTO tblContainer (nmContainer, idType, dtRegistry) VALUES ('SRVPRINT', 2, NULL), ('EST02', 3, NULL), ('EST01', 3, '2024-05-01')"))
