@@ -208,6 +208,22 @@ namespace Console.Tests
 		}
 
 		[Fact]
+		public void UserQuota_NamesUsersByTheirAlternativeNameOnlyWhenTheSettingIsOn()
+		{
+			int container = Container("EMPRESA");
+			Scalar("INSERT INTO tblUser (nmUser, idContainer, dsUDN, vlQuota) VALUES ('ana', ?, 'Ana Lima', 10), ('bia', ?, NULL, 5)", container, container);
+			using (frmConsole form = new frmConsole())
+			{
+				treeReportUserQuota node = new treeReportUserQuota("Cotas", 0, form);
+				form.TreeView.Nodes.Add(node);
+				Func<string[]> names = () => { node.OnSelect(); return form.ListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray(); };
+				Assert.Equal(new[] { "ana", "bia" }, names());
+				Global.data.createConfiguration().Set(Console.Data.BEConfiguration.Parameters.UseAlternativeUser, "", "1");
+				Assert.Equal(new[] { "Ana Lima", "bia" }, names());
+			}
+		}
+
+		[Fact]
 		public void Filter_GetWhereClause_TurnsEachChoiceIntoASafeCondition()
 		{
 			int c = Container("dom");

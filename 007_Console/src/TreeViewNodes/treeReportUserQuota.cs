@@ -28,7 +28,7 @@ namespace Console.TreeViewNodes
 		protected override bool Load()
 		{
 			DSUser users = Sql.Fill(new DSUser(), "tblUser", Global.data.Connection, Global.data.Transaction, "SELECT * FROM tblUser ORDER BY nmUser");
-			dataSet = new DatasetQuotaMaker().make(users, false);
+			dataSet = new DatasetQuotaMaker().make(users, Global.data.GetParameterValue(BEConfiguration.Parameters.UseAlternativeUser) == "1");
 			ShowTable(dataSet.Tables[0]);
 			return base.Load();
 		}
