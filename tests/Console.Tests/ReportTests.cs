@@ -276,9 +276,8 @@ namespace Console.Tests
 			t.Rows.Add("ana", 12);
 			t.Rows.Add("bia", 5);
 			ReportDocument rpt = new ReportDocumentMaker().make("treeReportSummaryByDay", new string('f', 300));
-			// The reports folder has no logo.jpg, so the export also warns of it.
-			List<string> boxes = MessageBoxes.Answer(() => SaveAs(path, () => new ReportExporter().export(rpt, ds)));
-			Assert.StartsWith(Global.strings.GetString("MSG_NO_LOGO"), boxes.Single());
+			// The build ships a blank logo.jpg in the reports folder, so the export asks nothing more.
+			Assert.Empty(MessageBoxes.Answer(() => SaveAs(path, () => new ReportExporter().export(rpt, ds))));
 			string text = File.ReadAllText(path);
 			Assert.Contains("dsTitle: " + Global.strings.GetString("DS_DEMO_COMPANY") + "\n", text);
 			Assert.Contains("dsFilter: " + new string('f', 254) + "\n", text);
