@@ -102,7 +102,8 @@ namespace Console.TreeViewNodes
 			private void onClick(object sender, EventArgs e)
 			{
 				owner_.TreeView.SelectedNode = owner_;
-				new frmUserPropertiesPro().create(Global.form.ListView);
+				using (frmUserPropertiesPro dialog = new frmUserPropertiesPro())
+					dialog.create(Global.form.ListView);
 			}
 		}
 

@@ -49,6 +49,7 @@ namespace Console.TreeViewNodes
 			frmItemAccountProperties itemAccountProperties 
 				= new frmItemAccountProperties();
 			
+			using (itemAccountProperties)
 			if (itemAccountProperties.New(ds))
 			{
 				// When this node is shown, only the new row is appended. Otherwise the node is

@@ -85,6 +85,7 @@ namespace Console.VisualInterface {
 			}
 			form = new frmAccountProperties();
 
+			using (form)
 			if (form.New(ds)) {
 				if (!bIsLeaf) {
 					node = new treeAccountNode(form.row);
