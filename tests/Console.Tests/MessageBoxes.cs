@@ -19,9 +19,10 @@ namespace Console.Tests
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (Text(f) != null && f.Visible && f.DialogResult == DialogResult.None)
+					string text = Text(f);
+					if (text != null && f.Visible && f.DialogResult == DialogResult.None)
 					{
-						texts.Add(Text(f));
+						texts.Add(text);
 						f.DialogResult = answer;
 						return;
 					}

@@ -256,7 +256,7 @@ namespace Console.Tests
 		[Fact]
 		public void ServerUsers_OfAServerTheDirectoryLacks_ShowTheLookedUpError()
 		{
-			using (Lan lan = new Lan(Server, "INSERT INTO tblContainer (nmContainer, idType) VALUES ('SRVPRINT', 2), ('SRVOUTRO', 2)"))
+			using (Lan lan = new Lan(Server, "INSERT INTO tblContainer (nmContainer, idType) VALUES ('SRVOUTRO', 2)"))
 			{
 				List<string> shown = new List<string>();
 				Action<Form> ok = f => { shown.Add(MessageBoxes.Text(f)); f.DialogResult = DialogResult.OK; };
