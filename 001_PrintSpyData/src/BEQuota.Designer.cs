@@ -47,7 +47,8 @@ namespace PrintSpy.Data {
             
             System.DateTime nextBalanceUpdateDate;
             int Year, Month;
-            if (nRenewDay <= balanceUpdate.Day) {
+            // a renew day past the end of the update's month counts as that month's last day
+            if (System.Math.Min(nRenewDay, System.DateTime.DaysInMonth(balanceUpdate.Year, balanceUpdate.Month)) <= balanceUpdate.Day) {
                 if (balanceUpdate.Month == 12) {
                     Year = balanceUpdate.Year + 1; Month = 1;
                 } else {
@@ -74,8 +75,10 @@ namespace PrintSpy.Data {
             //step 2 : create a new date based on initial month
             System.DateTime updateDate = 
                 new System.DateTime(Year, initialMonth, (renewDay > maxDay) ? maxDay: renewDay);
-            // step 3 : the nextBalanceUpdatedDate is still the current date if the updateDate is not a current date
-            // (within a period), we're looking for date that is > current date but its the closest value
+            // a start after today moves a year back, so that the loop below starts on or before today
+            if (updateDate > today) updateDate = updateDate.AddYears(-1);
+            // step 3 : walk the periods from that start, we're looking for date that is > current date
+            // but its the closest value, keeping the last one that is not
             while (updateDate <= today) {
                 nextBalanceUpdateDate = updateDate;
                 updateDate = updateDate.AddMonths(quotaDuration);

@@ -34,6 +34,10 @@ namespace Console.Tests
 				Assert.False(isToRenew(1, Row(10m, 1m, new DateTime(today.Year + 1, 12, 20))));
 				// Day 31 clamps to the end of a shorter month.
 				Assert.False(isToRenew(31, Row(10m, 1m, today.AddDays(1))));
+				// Renewed on the day 31 clamped to last month's end: due again on this month's,
+				// not at once (shown in the months after one shorter than 31 days).
+				DateTime lastDay = new DateTime(lastMonth.Year, lastMonth.Month, DateTime.DaysInMonth(lastMonth.Year, lastMonth.Month));
+				Assert.Equal(today.Day == DateTime.DaysInMonth(today.Year, today.Month), isToRenew(31, Row(10m, 1m, lastDay)));
 			}
 		}
 
@@ -46,6 +50,9 @@ namespace Console.Tests
 				PrintSpy.Data.BEQuota.calculateNextBalanceUpdateDate(new DateTime(2024, 1, 31), 3, 1, 31));
 			Assert.Equal(new DateTime(2024, 2, 29),
 				PrintSpy.Data.BEQuota.calculateNextBalanceUpdateDate(new DateTime(2024, 2, 10), 1, 1, 31));
+			// Quarters from October, in June: July's boundary, not June plus a quarter.
+			Assert.Equal(new DateTime(2024, 7, 15),
+				PrintSpy.Data.BEQuota.calculateNextBalanceUpdateDate(new DateTime(2024, 6, 10), 3, 10, 15));
 		}
 	}
 }

@@ -47,8 +47,9 @@ namespace Console.Data
 			int year;
 			int month;
 			// An update on or after the renewal day defers renewal a month, so day 15 with an
-			// update on March 20 gives April 15.
-			if (nRenewDay <= updateDate.Day)
+			// update on March 20 gives April 15; day 31 with an update on April 30, the day it
+			// clamps to in April, gives May 31.
+			if (Math.Min(nRenewDay, DateTime.DaysInMonth(updateDate.Year, updateDate.Month)) <= updateDate.Day)
 			{
 				if (updateDate.Month == 12)
 				{
