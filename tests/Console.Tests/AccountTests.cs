@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -129,6 +130,23 @@ namespace Console.Tests
 			Find(quota, "txtBalance").Text = " ";
 			quota.Save(r);
 			Assert.Equal(new object[] { 15m, 15m, DBNull.Value }, new[] { r["vlQuota"], r["vlBalance"], r["dtBalanceUpdate"] });
+			// An amount typed in the format Open shows is read in that format, whatever the
+			// machine's culture.
+			NumberFormatInfo format = Global.numberFormatInfo;
+			Global.numberFormatInfo = new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." };
+			try
+			{
+				r.vlQuota = 1234.5m;
+				quota.Open(r);
+				Assert.Equal("1.234,50", Find(quota, "txtQuota").Text);
+				Find(quota, "txtQuota").Text = "1.234,75";
+				quota.Save(r);
+				Assert.Equal(1234.75m, r["vlQuota"]);
+			}
+			finally
+			{
+				Global.numberFormatInfo = format;
+			}
 		}
 
 		[Fact]

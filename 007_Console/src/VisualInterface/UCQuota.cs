@@ -104,13 +104,13 @@ namespace Console.VisualInterface {
 			if (!this.isQuotaDefined()) {
 				throw new Exception("quota is not defined");
 			}
-			return decimal.Parse(txtQuota.Text);
+			return decimal.Parse(txtQuota.Text, System.Globalization.NumberStyles.Number, Global.numberFormatInfo);
 		}
 		public decimal getBalance() {
 			if (!this.isBalanceDefined()) {
 				throw new Exception("balance is not defined");
 			}
-			return decimal.Parse(txtBalance.Text);
+			return decimal.Parse(txtBalance.Text, System.Globalization.NumberStyles.Number, Global.numberFormatInfo);
 		}
 		public bool Changed {
 			get {
