@@ -14,21 +14,22 @@ namespace Console.Data.Test
    public class TestBEUser
    {
       /// <summary>
-      /// Runs text as a non-query on c and ignores the affected-row count that ExecuteNonQuery
-      /// returns.
+      /// Runs text as a non-query on c, inside t, and ignores the affected-row count that
+      /// ExecuteNonQuery returns.
       /// </summary>
-      static void RunSQL( System.Data.OleDb.OleDbConnection c,  String text )
+      static void RunSQL( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t, String text )
       {
      OleDbCommand command = new OleDbCommand( text );
      command.Connection = c;
+     command.Transaction = t;
      command.ExecuteNonQuery();
       }
-   static void setup( System.Data.OleDb.OleDbConnection c )
+   static void setup( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
    {
       // Job history is deleted before tbluser, so no history row is left pointing at a removed
       // user id; user 1 and lower ids are kept in both tables.
-      RunSQL( c, "delete from jobhistory where iduser > 1" );
-      RunSQL( c, "delete from tbluser where iduser > 1" );
+      RunSQL( c, t, "delete from jobhistory where iduser > 1" );
+      RunSQL( c, t, "delete from tbluser where iduser > 1" );
    }
       public static void testFindUsers( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
@@ -55,7 +56,7 @@ namespace Console.Data.Test
       }
       public static void testSet1( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   setup( c );
+   setup( c, t );
    DSUser dul = new DSUser();
        BEUser uuser = new BEUser( c, t );
        dul = uuser.GetByName( "sampleuser", 1 );
