@@ -50,16 +50,17 @@ namespace Console.ListViewItems
 		private void disable()
 		{
 			row.stActive = 0;
-			// Relies on the constructor's active column sitting at index 7.
-			SubItems[7].Text = Global.strings.GetString("DS_NO");
 			save();
+			// Relies on the constructor's active column sitting at index 7; reached only if save
+			// succeeded, so a failed save leaves the shown status as it was.
+			SubItems[7].Text = Global.strings.GetString("DS_NO");
 		}
 
 		private void enable()
 		{
 			row.stActive = 1;
-			SubItems[7].Text = Global.strings.GetString("DS_YES");
 			save();
+			SubItems[7].Text = Global.strings.GetString("DS_YES");
 		}
 
 		protected override void AddMenuItems(Menu m)

@@ -194,7 +194,8 @@ namespace Console.VisualInterface {
 							// Any failure while reading, parsing or saving the file is shown as an
 							// error instead of propagating; onClick still refreshes the node
 							// afterwards.
-							save(new AccountImporter().import(new StreamReader(dlgOpen.OpenFile())));
+							using (StreamReader reader = new StreamReader(dlgOpen.OpenFile()))
+								save(new AccountImporter().import(reader));
 						} catch (Exception ex) {
 							Global.ShowError(ex);
 						}

@@ -76,6 +76,7 @@ namespace Console.VisualInterface
             wc.Headers.Add("user-agent", "PrintSpy");      // Some servers complain if the HTTP User-Agent is not set.
             wc.Headers.Add("content-type", "application/json");
 
+            using (wc)
             try {
                 // Posts a dummy credential pair as JSON; a successful reply falls through to the
                 // final return null.
@@ -83,8 +84,7 @@ namespace Console.VisualInterface
             } catch (System.Net.WebException exception ) {
                 // Response is null for failures with no HTTP reply, such as name-resolution or
                 // connection errors; those take the else branch and report the exception message.
-                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse) exception.Response;
-
+                using (System.Net.HttpWebResponse response = (System.Net.HttpWebResponse) exception.Response)
                 if (response != null && response.StatusCode == System.Net.HttpStatusCode.Forbidden) {
                     // Means that the server processed the request, but did not allow the access. This is the expected response.
                     return null;

@@ -188,8 +188,9 @@ namespace printspy.console.reporting
 	        string path="";
 			int index = 0;
             
-			// A cancelled dialog ends the export before the dataset is changed.
-			if( !ask(ref path, ref index))
+			// A report that failed to load, or a cancelled dialog, ends the export before the
+			// dataset is changed.
+			if( rpt == null || !ask(ref path, ref index))
 				return;
 
             LogoMaker logo = new LogoMaker();
