@@ -50,8 +50,7 @@ namespace Nordanix.PrintingServices {
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool GetNetworked([System.Runtime.InteropServices.In] string asComputer, [System.Runtime.InteropServices.In] System.Collections.Queue q) {
-            Get(asComputer, q, 2u, MgdPrinter.Network.Networked);
-            return true;
+            return Get(asComputer, q, 2u, MgdPrinter.Network.Networked);
         }
         public class PaperType {
             public string Name;
