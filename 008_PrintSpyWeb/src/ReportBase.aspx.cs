@@ -54,8 +54,9 @@ namespace PrintSpyWeb
 		{
 			// Sorting and paging are postbacks, so Open() does not run; the view has to come back
 			// from the session, or the grid would bind to the empty view made in
-			// InitializeComponent.
+			// InitializeComponent. A session that expired or was reset holds none, so Open() runs.
 			dvJobs = (DataView)Session["dvJobs"];
+			if( dvJobs == null ) Open();
 			
 			// The sort is set on the stored DataView itself, so later page changes keep this
 			// order.
@@ -65,6 +66,7 @@ namespace PrintSpyWeb
 		protected void dgJobs_PageIndexChanged(object source, DataGridPageChangedEventArgs e)
 		{
 			dvJobs = (DataView)Session["dvJobs"];
+			if( dvJobs == null ) Open();
 
 			dgJobs.CurrentPageIndex = e.NewPageIndex;
 			dgJobs.DataBind();		// dgJobs 출력

@@ -64,7 +64,7 @@ namespace Console.Tests
 	{
 		readonly WebServer server;
 		// Keeps the session cookie, as a browser does: the session holds the report's view.
-		readonly HttpClient client = new HttpClient();
+		HttpClient client = new HttpClient();
 		string sPage;
 
 		public WebPageTests(WebServer server)
@@ -111,9 +111,20 @@ namespace Console.Tests
 		public void SortingByPages_ReordersTheRows()
 		{
 			Get();
+			string sFirst = sPage;
 			Click("Páginas");
 			Assert.Equal(new[] { "DIEGO", "BRUNO", "GUSTAVO", "ELISA", "ANA" }, Users());
 			Assert.Equal("94 17,3500", Totals());
+			// After the session expired (a new client has no session cookie), sorting and paging
+			// open the view again.
+			client = new HttpClient();
+			sPage = sFirst;
+			Click("Páginas");
+			Assert.Equal(new[] { "DIEGO", "BRUNO", "GUSTAVO", "ELISA", "ANA" }, Users());
+			client = new HttpClient();
+			sPage = sFirst;
+			Click("&gt;");
+			Assert.Equal(new[] { "FABIO", "GUSTAVO" }, Users());
 		}
 
 		[Fact]
