@@ -55,8 +55,7 @@ namespace PrintSpy.Mail
 			if (msg.Attachment != null && msg.Attachment.Length > 0)
 			{
 				// Attachment is treated as a file path; a null or empty value skips this step.
-				System.Web.Mail.MailAttachment attachment = new MailAttachment(msg.Attachment);
-				sendMail.Attachments.Add(attachment);
+				sendMail.Attachments.Add(new MailAttachment(msg.Attachment));
 			}
 
 			// SmtpMail.SmtpServer is a static property shared by all callers in the process, while

@@ -36,9 +36,7 @@ namespace PrintSpy.Mail
 				case Encryption.TLS:
 					// TLSClient takes the login through public fields rather than constructor
 					// arguments, so both are set here before its Send runs.
-					sender = new TLSClient(server, port);
-					((TLSClient)sender).User = user;
-					((TLSClient)sender).Pwd = pwd;
+					sender = new TLSClient(server, port) { User = user, Pwd = pwd };
 					break;
 				default:
 					throw new Exception("Unsupported encryption: " + enc.ToString());
