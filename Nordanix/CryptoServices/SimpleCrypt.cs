@@ -14,14 +14,9 @@ namespace Nordanix.CryptoServices
 
         private unsafe ushort* GetUnmanagedString(string s)
         {
-            ushort* pu = null;
             try
             {
-                IntPtr ptr;
-                IntPtr ptr1 = Marshal.StringToHGlobalAuto(s);
-                ptr = ptr1;
-                pu = (ushort*)(void*)ptr;
-                return pu;
+                return (ushort*)(void*)Marshal.StringToHGlobalAuto(s);
             }
             catch (ArgumentException)
             {
@@ -35,11 +30,7 @@ namespace Nordanix.CryptoServices
 
         private unsafe void FreeString(ushort* s)
         {
-            IntPtr ptr = default(IntPtr);
-            {
-                ptr = new IntPtr(s);
-            }
-            Marshal.FreeHGlobal(ptr);
+            Marshal.FreeHGlobal(new IntPtr(s));
         }
 
         public void __dtor()
