@@ -184,9 +184,9 @@ internal partial class Module {
     public static unsafe void* PrinterDeletingDestructor(Printer* q, uint flags) {
         PrinterDestructor(q);
         if ((flags & 1u) != 0u) {
-            delete((void*)q);
+            delete(q);
         }
-        return (void*)q;
+        return q;
     }
     /// <summary>
     /// Same contract as the printer variant: bit 0 of flags decides whether the storage is released
@@ -195,9 +195,9 @@ internal partial class Module {
     public static unsafe void* ErrorDeletingDestructor(Error* q, uint flags) {
         ErrorDestructor(q);
         if ((flags & 1u) != 0u) {
-            delete((void*)q);
+            delete(q);
         }
-        return (void*)q;
+        return q;
     }
     /// <summary>
     /// A null source is treated as an empty string (length 0) instead of being passed to wcslen.
@@ -331,9 +331,9 @@ internal partial class Module {
     public static unsafe void* PortDeletingDestructor(Port* q, uint flags) {
         PortDestructor(q);
         if ((flags & 1u) != 0u) {
-            delete((void*)q);
+            delete(q);
         }
-        return (void*)q;
+        return q;
     }
     public static unsafe void PrinterCleanup(Printer* q) {
     }
@@ -363,9 +363,9 @@ internal partial class Module {
     public static unsafe void* LprPortDeletingDestructor(LPRPort* q, uint flags) {
         LprPortDestructor(q);
         if ((flags & 1u) != 0u) {
-            delete((void*)q);
+            delete(q);
         }
-        return (void*)q;
+        return q;
     }
     public static unsafe void PrintMgrDestructor(PrintMgr* q) {
     }

@@ -23,9 +23,7 @@ namespace Nordanix.PrintingServices {
         /// Only for pointers from GetUnmanagedString, as both use the HGlobal heap.
         /// </summary>
         protected static unsafe void FreeString(ushort* s) {
-            nint q;
-            q = new System.IntPtr((void*)s);
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(q);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool Get([System.Runtime.InteropServices.In] string asComputer, [System.Runtime.InteropServices.In] System.Collections.Queue q) {
@@ -60,9 +58,7 @@ namespace Nordanix.PrintingServices {
             /// string, so the native buffer can be freed afterwards.
             /// </summary>
             public unsafe PaperType(int nId, ushort* sName) {
-                nint q;
-                q = new System.IntPtr((void*)sName);
-                Name = System.Runtime.InteropServices.Marshal.PtrToStringUni(q);
+                Name = System.Runtime.InteropServices.Marshal.PtrToStringUni(new System.IntPtr(sName));
                 Id = nId;
             }
         }
