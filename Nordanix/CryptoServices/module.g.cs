@@ -110,26 +110,26 @@ internal partial class Module
         *(int*)e = (int)asPassword;
         *((int*)e + 1) = 0;
         *((int*)e + 2) = (int)aAlgorithm;
-        je((ATL.v*)((int*)e + 3), asProvider);
+        StringAssign((ATL.CStringT*)((int*)e + 3), asProvider);
         return e;
     }
 
-    public static unsafe ushort* GetString(ATL.u* e)
+    public static unsafe ushort* GetString(ATL.CSimpleStringT* e)
     {
         return *((ushort**)e);
     }
 
-    public static unsafe int LoadString(ATL.v* e, uint nID)
+    public static unsafe int LoadString(ATL.CStringT* e, uint nID)
     {
-        HINSTANCE__* lpSourceString = jg(nID, 0);
-        if (lpSourceString == null)
+        HINSTANCE__* hInstance = jg(nID, 0);
+        if (hInstance == null)
         {
             return 0;
         }
-        return jf(e, lpSourceString, nID);
+        return jf(e, hInstance, nID);
     }
 
-    public static unsafe void PrepareWrite(ATL.u* e, int nLength)
+    public static unsafe void PrepareWrite(ATL.CSimpleStringT* e, int nLength)
     {
         int newLength;
         ATL.CStringData* dataRef = (ATL.CStringData*)(*(((int*)e)) + -16);
@@ -140,7 +140,7 @@ internal partial class Module
         }
         if (((int*)dataRef)[3] > 1)
         {
-            jj(e, nLength);
+            StringFork(e, nLength);
         }
         else
         {
@@ -160,14 +160,14 @@ internal partial class Module
                 {
                     newLength = nLength;
                 }
-                jm(e, newLength);
+                StringReallocate(e, newLength);
             }
         }
     }
 
     public static void ThrowOutOfMemory()
     {
-        jl(-2147024882);
+        AtlThrow(-2147024882);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -275,16 +275,14 @@ internal partial class Module
         }
         catch
         {
-            int errorCode;
             if (-1073741801 != Marshal.GetExceptionCode())
             {
-                errorCode = -2147467259;
+                result = -2147467259;
             }
             else
             {
-                errorCode = -2147024882;
+                result = -2147024882;
             }
-            result = errorCode;
         }
         return result;
     }
