@@ -1,6 +1,6 @@
 /*
- * The example report page (008_PrintSpyWeb/Example.aspx, on ReportBase) fetched over HTTP from
- * 008_PrintSpyWeb/serve.sh, which the tests start on 127.0.0.1 at a free port: its rows and footer
+ * The example report page (PrintSpyWeb/Example.aspx, on ReportBase) fetched over HTTP from
+ * PrintSpyWeb/serve.sh, which the tests start on 127.0.0.1 at a free port: its rows and footer
  * totals, the sorting and paging postbacks, and an empty report.
  */
 using System;
@@ -29,7 +29,7 @@ namespace Console.Tests
 			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 			string sRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-			process = Process.Start(new ProcessStartInfo("bash", "'" + sRoot + "/008_PrintSpyWeb/serve.sh' " + port)
+			process = Process.Start(new ProcessStartInfo("bash", "'" + sRoot + "/PrintSpyWeb/serve.sh' " + port)
 				{ UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
 			process.BeginOutputReadLine();
 			process.BeginErrorReadLine();
