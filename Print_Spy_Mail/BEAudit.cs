@@ -73,15 +73,15 @@ namespace Print_Spy_Mail {
 			DSAuditReport dsReport = new DSAuditReport();
 			// OLE DB binds parameters by position, not name, so dtBegin must be added before dtEnd
 			// to match the order of the placeholders in the query text.
-			System.Data.OleDb.OleDbDataAdapter cmd = new OleDbDataAdapter(new QueryAuditReport(this, "").Text, this.odcConnection);
-			cmd.SelectCommand.Parameters.Add("dtBegin", OleDbType.Date, 0);
-			cmd.SelectCommand.Parameters.Add("dtEnd", OleDbType.Date, 0);
+			System.Data.OleDb.OleDbDataAdapter odaReport = new OleDbDataAdapter(new QueryAuditReport(this, "").Text, this.odcConnection);
+			odaReport.SelectCommand.Parameters.Add("dtBegin", OleDbType.Date, 0);
+			odaReport.SelectCommand.Parameters.Add("dtEnd", OleDbType.Date, 0);
 			
-			cmd.SelectCommand.Parameters["dtBegin"].Value = dtBegin; 
-			cmd.SelectCommand.Parameters["dtEnd"].Value = dtEnd; 
+			odaReport.SelectCommand.Parameters["dtBegin"].Value = dtBegin; 
+			odaReport.SelectCommand.Parameters["dtEnd"].Value = dtEnd; 
 
 			// Rows are mapped to the "tblAudit" table of the report dataset.
-			cmd.Fill(dsReport, "tblAudit");
+			odaReport.Fill(dsReport, "tblAudit");
 			return dsReport;
 		}
 
