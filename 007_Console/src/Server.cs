@@ -31,11 +31,11 @@ namespace Console
 		/// <summary>
 		/// Notify clients of a change
 		/// </summary>
-		/// <param name="not">Type of notification</param>
+		/// <param name="notification">Type of notification</param>
 		/// <param name="data">Notification data</param>
-		public void Notify(ServerNotification not, string data)
+		public void Notify(ServerNotification notification, string data)
 		{
-			notifier.OnChange(not,data);
+			notifier.OnChange(notification,data);
 		}
 	}
 }

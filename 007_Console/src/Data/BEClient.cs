@@ -15,9 +15,7 @@ namespace Console.Data {
 		public void demote(int client) {
 			// OLE DB binds ? by position, so the parameter name only serves the lookup below.
 			OleDbCommand cmd = new OleDbCommand("update tblcontainer set idtype=3 where idcontainer=?", conn_);
-			OleDbParameter needy_param = new OleDbParameter("idclient", OleDbType.Integer);
-			
-			cmd.Parameters.Add(needy_param);
+			cmd.Parameters.Add(new OleDbParameter("idclient", OleDbType.Integer));
 			cmd.Parameters["idclient"].Value = client;
 			cmd.ExecuteNonQuery();
 		}

@@ -13,10 +13,7 @@ namespace Console.Data {
         public Console.Data.DataSetQuota make(Console.Data.DSUser ds, bool shall_use_alternative_user) {
             Console.Data.DataSetQuota aQuotaDS = new Console.Data.DataSetQuota();
 
-            System.Data.DataView view;
-            view = ds.tblUser.DefaultView;
-
-            foreach (System.Data.DataRowView rowView in view) {
+            foreach (System.Data.DataRowView rowView in ds.tblUser.DefaultView) {
                 Console.Data.DSUser.tblUserRow user_row = ((Console.Data.DSUser.tblUserRow)(rowView.Row));
 
                 // Users with neither value are skipped; a user with only one gets a row whose

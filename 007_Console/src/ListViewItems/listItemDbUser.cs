@@ -28,7 +28,7 @@ namespace Console.ListViewItems
 			DSUser ds = (DSUser)row.Table.DataSet;
 			try
 			{
-				(new BEUser(Global.data.Connection)).Set(ds, (System.Data.OleDb.OleDbTransaction)null);
+				(new BEUser(Global.data.Connection)).Set(ds, null);
 				ds.AcceptChanges();
 			}
 			catch 

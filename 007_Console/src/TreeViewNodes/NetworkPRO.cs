@@ -67,9 +67,9 @@ namespace Console.TreeViewNodes
 				}
 				else {
 					if(MgdNTDomain.isDomainMember(server.nmContainer)){
-						string dN = NTWorkstation.GetLanGroup(targSrvPath);
-						Nodes.Add(new treeDomain(dN));
-						AddTrustedDomains(dN);
+						string domainName = NTWorkstation.GetLanGroup(targSrvPath);
+						Nodes.Add(new treeDomain(domainName));
+						AddTrustedDomains(domainName);
 					}
 				}
 			}

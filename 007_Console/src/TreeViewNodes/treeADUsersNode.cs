@@ -30,7 +30,7 @@ namespace Console.TreeViewNodes
 	    protected string password;
 
 		public treeADUsersNode(int domain,string domainName, string user, string password) :
-				base(Global.strings.GetString("DS_ALLUSERS"),4)
+				base(Global.strings.GetString("DS_ALLUSERS"),(int)Console.VisualInterface.treeConsole.Images.Users)
 		{
 			this.domain = domain;
 			

@@ -16,7 +16,7 @@ namespace Console.TreeViewNodes
 	{
 		public treeDbUsersNode() 
 			: base(Global.strings.GetString("DS_USERS"), 
-                  Convert.ToInt32(VisualInterface.treeConsole.Images.User), 
+                  (int)VisualInterface.treeConsole.Images.User, 
                   Global.form)
 		{
 		}

@@ -72,7 +72,7 @@ namespace Console.TreeViewNodes
                     domain = Global.getDomain(Text);
 				    // While findOUs returns 1, credentials are asked for again and the lookup
 				    // retried; cancelling returns false without setting bLoaded.
-				    while (MgdDirectory.findOUs(domain.user, domain.password, domain.name, (ArrayList )names, (ArrayList)list) == 1 )
+				    while (MgdDirectory.findOUs(domain.user, domain.password, domain.name, names, list) == 1 )
 				    {
 					    if (!domain.askCredentials())
 						    return false; //we need to return

@@ -56,9 +56,7 @@ namespace Console.TreeViewNodes
 				// selected instead of changing a list that shows another node.
 				if ( this.IsSelected)
 				{
-					listItemItemAccount item = new listItemItemAccount(
-                        itemAccountProperties.row);
-					Global.form.ListView.Items.Add(item);
+					Global.form.ListView.Items.Add(new listItemItemAccount(itemAccountProperties.row));
 				}
 				else
 				{

@@ -31,8 +31,7 @@ namespace Console.TreeViewNodes
 		{
 			// The filter panel is taken as the second search control. This holds only after
 			// ConfigureSearch has added it behind the date control at index 0.
-			ctrlFilterSummaryHardware sfh = (ctrlFilterSummaryHardware)(form.panelSearch.Controls[1]);
-			sfh.GetWhereClause(out sWhere, out sDescription);
+			((ctrlFilterSummaryHardware)form.panelSearch.Controls[1]).GetWhereClause(out sWhere, out sDescription);
 		}
 
 		protected override bool LoadDataSet(object aoSearchOptions)

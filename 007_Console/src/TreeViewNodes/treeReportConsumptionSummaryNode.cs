@@ -77,10 +77,7 @@ namespace Console.TreeViewNodes
 		/// </summary>
 		protected override void GetWhereClause(out string sWhere, out string sDescription)
 		{
-			ctrlFilterConsumptionSummary f_cons =
-						(ctrlFilterConsumptionSummary) (form.panelSearch.Controls[1]);
-
-			f_cons.GetWhereClause(out sWhere, out sDescription);
+			((ctrlFilterConsumptionSummary)form.panelSearch.Controls[1]).GetWhereClause(out sWhere, out sDescription);
 		}
 		
 	}

@@ -15,8 +15,7 @@ namespace Console.TreeViewNodes
 		{
 			// Expects the parent to be a treeLanGroup; the whole group reloads instead of this
 			// node alone.
-			treeLanGroup ctrlLanGroup = (treeLanGroup)this.Parent;
-			ctrlLanGroup.Refresh();
+			((treeLanGroup)Parent).Refresh();
 		}
 	}
 }

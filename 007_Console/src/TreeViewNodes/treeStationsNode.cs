@@ -18,7 +18,7 @@ namespace Console.TreeViewNodes
 		
 		#region ================  CONSTRUCTORS  ==========================
 		
-		public treeStationsNode() : base(Global.strings.GetString("DS_STATIONS"),Convert.ToInt32(VisualInterface.treeConsole.Images.Stations),Global.form)
+		public treeStationsNode() : base(Global.strings.GetString("DS_STATIONS"),(int)VisualInterface.treeConsole.Images.Stations,Global.form)
 		{
 		}
 		
@@ -35,7 +35,7 @@ namespace Console.TreeViewNodes
 			DSContainer ds = db.Get(BEContainer.ContainerType.Station);
 			
 			foreach( DSContainer.tblContainerRow row in ds.tblContainer.Rows ) {
-				Global.form.ListView.Items.Add(new listItemContainer(row,Convert.ToInt32(VisualInterface.treeConsole.Images.Station)));
+				Global.form.ListView.Items.Add(new listItemContainer(row,(int)VisualInterface.treeConsole.Images.Station));
 			}
 
 			// Marks the node loaded only when stations exist, so an empty result is queried again

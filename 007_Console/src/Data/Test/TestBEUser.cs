@@ -34,45 +34,39 @@ namespace Console.Data.Test
       public static void testFindUsers( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
        DSUser du = new DSUser();
-       BEUser uuser = new BEUser( c, t );
-       int  idcontainer;
-       idcontainer =  1;
+       BEUser beUser = new BEUser( c, t );
        String[] p = { "sampleuser" };
        // Searches container 1 with a one-element name array; the result goes into du, which is
        // never read.
-       uuser.findUsers( idcontainer, p, du );
+       beUser.findUsers( 1, p, du );
       }
       public static void testGet( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-       DSUser du = new DSUser();
-       BEUser uuser = new BEUser( c, t );
-       uuser.Get( "XP" );
+       BEUser beUser = new BEUser( c, t );
+       beUser.Get( "XP" );
       }
       public static void testGetByName( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-       DSUser du = new DSUser();
-       BEUser uuser = new BEUser( c, t );
-       du = uuser.GetByName( "sampleuser", 1 );
+       BEUser beUser = new BEUser( c, t );
+       DSUser du = beUser.GetByName( "sampleuser", 1 );
       }
       public static void testSet1( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
    setup( c, t );
-   DSUser dul = new DSUser();
-       BEUser uuser = new BEUser( c, t );
-       dul = uuser.GetByName( "sampleuser", 1 );
+       BEUser beUser = new BEUser( c, t );
+   DSUser dul = beUser.GetByName( "sampleuser", 1 );
    // Rows[0] needs the lookup to have found at least one row, otherwise the indexer throws; the
    // edit stays in the in-memory DataSet.
    dul.tblUser.Rows[0]["dsUdn"] = "12345";
-   DSUser.tblUserRow u = uuser.GetNew( dul.tblUser );
+   DSUser.tblUserRow u = beUser.GetNew( dul.tblUser );
    u.nmUser = "usery";
    u.idContainer = 1;
    dul.tblUser.Rows.Add( u );
       }
       public static void testSet2( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   DSUser dul = new DSUser();
-       BEUser uuser = new BEUser( c, t );
-       dul = uuser.GetByName( "sampleuser", 1 );
+       BEUser beUser = new BEUser( c, t );
+   DSUser dul = beUser.GetByName( "sampleuser", 1 );
    dul.tblUser.Rows[0]["dsUdn"] = "12345";
    // Same flow as testSet1, but the row comes from plain NewRow and is filled by column name
    // rather than through GetNew's typed accessors.
@@ -83,52 +77,52 @@ namespace Console.Data.Test
       }
       public static void testGetByAccount( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-   uuser.GetByAccount( "12345" );
+   BEUser beUser = new BEUser( c, t );
+   beUser.GetByAccount( "12345" );
       }
       public static void testGetByItemAccount( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-   uuser.GetByItemAccount( "12345" );
+   BEUser beUser = new BEUser( c, t );
+   beUser.GetByItemAccount( "12345" );
       }
       public static void testGetNew( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-       BEUser uuser = new BEUser( c, t );
+       BEUser beUser = new BEUser( c, t );
        DSUser du = new DSUser();
-       uuser.GetNew( du.tblUser );
+       beUser.GetNew( du.tblUser );
       }
       public static void testIsToRenew( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-       BEUser uuser = new BEUser( c, t );
+       BEUser beUser = new BEUser( c, t );
        DSUser du = new DSUser();
    // Makes exactly the same calls as testGetNew.
-   uuser.GetNew( du.tblUser );
+   beUser.GetNew( du.tblUser );
       }
       public static void testCount( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-          uuser.Count( "XP", 2 );
+   BEUser beUser = new BEUser( c, t );
+          beUser.Count( "XP", (int)BEContainer.ContainerType.Server );
       }
       public static void testGetCopier( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-   uuser.GetCopier( "XP" );
+   BEUser beUser = new BEUser( c, t );
+   beUser.GetCopier( "XP" );
       }
       public static void testgetByIdPrinterUser( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
+   BEUser beUser = new BEUser( c, t );
    // The printer-user id goes in as the string "1" here but as the int 1 to unSetIdPrinterUser.
-   uuser.getByIdPrinterUser("1");
+   beUser.getByIdPrinterUser("1");
       }
       public static void testUnsetIdPrinterUser( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-   uuser.unSetIdPrinterUser( 1 );
+   BEUser beUser = new BEUser( c, t );
+   beUser.unSetIdPrinterUser( 1 );
       }
       public static void testFetchActiveByContainer( System.Data.OleDb.OleDbConnection c, System.Data.OleDb.OleDbTransaction t )
       {
-   BEUser uuser = new BEUser( c, t );
-   uuser.fetchActiveByContainer( "XP" );
+   BEUser beUser = new BEUser( c, t );
+   beUser.fetchActiveByContainer( "XP" );
       }
 
    }

@@ -159,7 +159,7 @@ namespace printspy.console.reporting
 			{
 				path = saveDial.FileName;
 				// FilterIndex is 1-based: 1 for PDF, 2 for XLS, 3 for DOC, 4 for RTF.
-				index = (int)saveDial.FilterIndex;
+				index = saveDial.FilterIndex;
 				return true;
 			}
 			return false;
