@@ -20,7 +20,7 @@ namespace Console.VisualInterface {
 	public class VIAccounts {
 
 		protected DSAccount ds;
-		private treeConsoleNode t;
+		private treeConsoleNode accountsNode;
 		/// <summary>
 		/// True when the UseIndependentItemAccount parameter is "1"; accounts are then shown only
 		/// in the list view, never as child tree nodes.
@@ -29,11 +29,11 @@ namespace Console.VisualInterface {
 		protected MenuItem showInactive;
 
 
-		public VIAccounts(treeConsoleNode at) {
-			t = at;
-			t.ImageIndex = 14;
-			t.SelectedImageIndex = 14;
-			t.Text = Global.strings.GetString("DS_ACCOUNTS");
+		public VIAccounts(treeConsoleNode aNode) {
+			accountsNode = aNode;
+			accountsNode.ImageIndex = (int)treeConsole.Images.Account;
+			accountsNode.SelectedImageIndex = (int)treeConsole.Images.Account;
+			accountsNode.Text = Global.strings.GetString("DS_ACCOUNTS");
 			bIsLeaf = (Global.data.GetParameterValue(BEConfiguration.Parameters.UseIndependentItemAccount) == "1");
 			showInactive = new MenuItem(Global.strings.GetString("DS_SHOW_INACTIVE"), new EventHandler(ShowInactive));
 			showInactive.Checked = new BEConfiguration(Global.data.Connection, Global.data.Transaction).showInactiveAccounts();
@@ -73,14 +73,14 @@ namespace Console.VisualInterface {
 		public void ShowInactive(object sender, EventArgs e) {
 			showInactive.Checked = !showInactive.Checked;
 			new BEConfiguration(Global.data.Connection, Global.data.Transaction).Set(BEConfiguration.Parameters.ShowInactiveAccounts, "Show inactive accounts", showInactive.Checked ? "1" : "0");
-			t.Refresh();
+			accountsNode.Refresh();
 		}
 
 		public void OnAddItem(object sender, EventArgs e) {
 			frmAccountProperties form;
 			treeAccountNode node = null;
 			// form.New needs ds, which is only filled once Load has run.
-			if (!t.bLoaded) {
+			if (!accountsNode.bLoaded) {
 				Load();
 			}
 			form = new frmAccountProperties();
@@ -89,18 +89,18 @@ namespace Console.VisualInterface {
 			if (form.New(ds)) {
 				if (!bIsLeaf) {
 					node = new treeAccountNode(form.row);
-					t.Nodes.Add(node);
+					accountsNode.Nodes.Add(node);
 				}
 				// Only a selected node has its accounts in the list view, so the item is added
 				// there directly; otherwise the node is selected.
-				if (t.IsSelected) {
+				if (accountsNode.IsSelected) {
 					listItemAccount item = new listItemAccount(form.row);
 					if (node != null) {
 						item.treeNode = node;
 					}
 					Global.form.ListView.Items.Add(item);
 				} else {
-					Global.form.TreeView.SelectedNode = t;
+					Global.form.TreeView.SelectedNode = accountsNode;
 				}
 			}
 		}
@@ -108,7 +108,7 @@ namespace Console.VisualInterface {
 
 
 		public bool Load() {
-			if (t.IsSelected) {
+			if (accountsNode.IsSelected) {
 				Global.form.ListView.Items.Clear();
 			}
 			if (showInactive.Checked) {
@@ -119,18 +119,18 @@ namespace Console.VisualInterface {
 			// Existing child nodes are cleared before rebuilding so a reload does not duplicate
 			// them.
 			if (!bIsLeaf) {
-				if (t.Nodes.Count > 0) {
-					t.Nodes.Clear();
+				if (accountsNode.Nodes.Count > 0) {
+					accountsNode.Nodes.Clear();
 				}
 				foreach (DSAccount.tblAccountRow r in ds.tblAccount.Rows) {
-					t.Nodes.Add(new treeAccountNode(r));
+					accountsNode.Nodes.Add(new treeAccountNode(r));
 				}
-			} else if (t.IsSelected) {
+			} else if (accountsNode.IsSelected) {
 				foreach (DSAccount.tblAccountRow r in ds.tblAccount.Rows) {
 					Global.form.ListView.Items.Add(new listItemAccount(r));
 				}
 			}
-			t.bLoaded = true;
+			accountsNode.bLoaded = true;
 			return true;
 		}
 
@@ -158,7 +158,7 @@ namespace Console.VisualInterface {
 
 			private void onClick(object sender, EventArgs e) {
 				import();
-				m_manager.t.Refresh();
+				m_manager.accountsNode.Refresh();
 			}
 
 			/// <summary>
@@ -166,7 +166,7 @@ namespace Console.VisualInterface {
 			/// the first imported row with the same name.
 			/// </summary>
 			private void removeDuplicate(DSAccount data) {
-				if (!m_manager.t.bLoaded) {
+				if (!m_manager.accountsNode.bLoaded) {
 					m_manager.Load();
 				}
 				if (m_manager.ds != null) {

@@ -164,10 +164,10 @@ namespace Console.VisualInterface
 			// These index casts depend on the label/field order built above; reordering inputs or
 			// adding other controls first would pick the wrong controls.
 			bw = (System.Windows.Forms.NumericUpDown)gb.Controls[1];
-            bw.Increment = (uint)1000;
+            bw.Increment = 1000;
             bw.Maximum = 9999999;
 			color = (System.Windows.Forms.NumericUpDown)gb.Controls[3];
-            color.Increment = (uint)500;
+            color.Increment = 500;
             color.Maximum = 9999999;
             day = (System.Windows.Forms.NumericUpDown)gb.Controls[5];
             day.Minimum = 1;

@@ -179,16 +179,12 @@ public class frmLogPath : System.Windows.Forms.Form
             // Cleared after assigning Text, because that assignment itself fires TextChanged.
             this.logPathChanged = false;
 
-            DialogResult dr = ShowDialog();
-
-            return dr == DialogResult.OK;
+            return ShowDialog() == DialogResult.OK;
         }
 
         private void buttonBrowse_Click(object sender, System.EventArgs e)
         {
-            DialogResult dr;
-            dr = file_browser.ShowDialog();
-            if (dr == System.Windows.Forms.DialogResult.OK)
+            if (file_browser.ShowDialog() == DialogResult.OK)
             {
                 // The same 255-character limit as textPath.MaxLength.
                 if (file_browser.FileName.Length > 255)

@@ -907,9 +907,9 @@ namespace Console.VisualInterface {
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = ((string)(resources.GetObject("groupBox5.Text")));
             this.groupBox5.Visible = ((bool)(resources.GetObject("groupBox5.Visible")));
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeMailAlertWebAndAccountTabs();
+            this.InitializeAccountClientsAndArchiveTabs();
+            this.InitializeArchiveEnvironmentAndForm();
         }
     }
 }

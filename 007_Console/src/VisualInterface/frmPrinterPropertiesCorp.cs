@@ -787,8 +787,7 @@ namespace Console.VisualInterface
         {
             if (shall_reload())
             {
-                string p = ((listItemPrinter)lvi).windowsName;
-                Global.NotifyServer(Global.NewServer(), ServerNotification.PrinterMonitoring, p);
+                Global.NotifyServer(Global.NewServer(), ServerNotification.PrinterMonitoring, ((listItemPrinter)lvi).windowsName);
             }
         }
     }

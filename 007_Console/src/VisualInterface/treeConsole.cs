@@ -9,7 +9,7 @@ namespace Console.VisualInterface
 	public class treeConsole : TreeView
 	{
 		/// <summary>
-		/// Indexes into the image list; nodes also use 14 (accounts), 23 (domain) and 24 (OU).
+		/// Indexes into the image list; nodes also use 23 (domain) and 24 (OU).
 		/// </summary>
 		public enum Images
 		{

@@ -12,7 +12,7 @@ namespace Console.VisualInterface
 {
     public partial class frmOptionsCorp : frmOptionsPro
     {
-        private void InitializeComponentPart4()
+        private void InitializeArchiveEnvironmentAndForm()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmOptionsCorp));
             this.labelMaxArchiveDuration.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("labelMaxArchiveDuration.RightToLeft")));

@@ -6,7 +6,7 @@ namespace Console.VisualInterface
 {
 	public partial class frmOptionsCorp : frmOptionsPro
 	{
-		private void InitializeComponentPart2()
+		private void InitializeMailAlertWebAndAccountTabs()
 		{
 			//lint -save -esym(527, i18n)
 			System.Resources.ResourceManager resources = new	System.Resources.ResourceManager(typeof(frmOptionsCorp));
@@ -715,7 +715,7 @@ namespace Console.VisualInterface
 			// 
 			checkRequireCommentWhenSelectingAccount.AccessibleDescription = ((string)(resources.GetObject("checkRequireCommentWhenSelectingAccount.AccessibleDescription")));
 			checkRequireCommentWhenSelectingAccount.AccessibleName = ((string)(resources.GetObject("checkRequireCommentWhenSelectingAccount.AccessibleName")));
-		} //InitializeComponentPart2
+		} //InitializeMailAlertWebAndAccountTabs
 		//lint -restore (527)
 
 	} // frmOptionsCorp class

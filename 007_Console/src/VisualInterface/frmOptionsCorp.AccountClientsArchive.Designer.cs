@@ -8,9 +8,6 @@ using System.Security.Principal;
 using System.ServiceProcess;
 using System.Windows.Forms;
 
-using SearchCorp       = System.DirectoryServices.Protocols.SearchScope;
-using AuthCorp         = System.DirectoryServices.Protocols.AuthType;
-
 #endregion
 
 
@@ -23,7 +20,7 @@ namespace Console.VisualInterface
 
 		// Private Methods (1) 
 
-		private void InitializeComponentPart3()
+		private void InitializeAccountClientsAndArchiveTabs()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmOptionsCorp));
 			this.checkRequireCommentWhenSelectingAccount.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("checkRequireCommentWhenSelectingAccount.Anchor")));
