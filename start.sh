@@ -3,11 +3,11 @@
 # display (or in a virtual one when there is none).
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 cd "$ROOT"
-dotnet build 007_Console/Console.csproj -nologo -v q >/dev/null || exit 1
+dotnet build Console/Console.csproj -nologo -v q >/dev/null || exit 1
 bash db/start.sh || exit 1
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then
-	exec mono 007_Console/bin/Debug/net48/Console.exe
+	exec mono Console/bin/Debug/net48/Console.exe
 else
-	exec xvfb-run -a -s "-screen 0 1024x768x24" mono 007_Console/bin/Debug/net48/Console.exe
+	exec xvfb-run -a -s "-screen 0 1024x768x24" mono Console/bin/Debug/net48/Console.exe
 fi

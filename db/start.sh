@@ -1,10 +1,10 @@
 #!/bin/bash
 # Starts the private PostgreSQL cluster of the console in .data/pg (git-ignored), listening on
-# 127.0.0.1 at the port of 007_Console/App.config, and creates its database from db/schema.sql.
+# 127.0.0.1 at the port of Console/App.config, and creates its database from db/schema.sql.
 # --reset drops the database first, so it comes back empty. The server runs as the postgres user.
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-CONN=$(sed -n 's/.*key="ConnectionString" value="\([^"]*\)".*/\1/p' "$ROOT/007_Console/App.config")
+CONN=$(sed -n 's/.*key="ConnectionString" value="\([^"]*\)".*/\1/p' "$ROOT/Console/App.config")
 get() { echo "$CONN" | tr ';' '\n' | sed -n "s/^$1=//Ip" | head -1; }
 PORT=$(get Port); DB=$(get Database); USER_=$(get Username)
 BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
