@@ -123,8 +123,8 @@ namespace Nordanix.Data
 			}
 			// Reusing the insert's connection and transaction keeps @@IDENTITY and CURRVAL in the
 			// same session as the insert.
-			OleDbCommand cmdGetNextIden = new OleDbCommand(sql, cmd.Connection, cmd.Transaction);
-			r[IdColumn] = cmdGetNextIden.ExecuteScalar();
+			OleDbCommand cmdGetIdentity = new OleDbCommand(sql, cmd.Connection, cmd.Transaction);
+			r[IdColumn] = cmdGetIdentity.ExecuteScalar();
 		}
 
 		public static bool IsOracle(OleDbConnection aCn)
